@@ -1,0 +1,67 @@
+using UnityEngine;
+using System.Collections;
+
+public class ButBobina : MonoBehaviour 
+{
+	public GUISkin Woods_gui;
+	
+	void Start () 
+	{
+		AudioSource bobinaMusic = GameObject.Find("HouseAmbient").GetComponent< AudioSource >();
+		bobinaMusic.Stop();
+	}
+	
+	void Update () 
+	{ 
+
+	}
+	
+	void OnGUI()
+	{
+		if ( !Inventory.hideText )
+		{
+			GUI.skin = Woods_gui;
+			GUIStyle msg1 = Woods_gui.GetStyle("Button");
+			msg1.fontSize = Screen.width / Inventory.ButtonSize;
+		
+			if ( Inventory.lang == 1 && GUI.Button(Inventory.rightbut, "Вернуться"))
+			{
+
+				if ( Inventory.bobinaKol > 1 )
+				{
+					ShowDoll.hidedoll = true;
+				}
+
+				BlackIn.blackin = true;
+				AudioSource audio = GetComponent<AudioSource>();
+				audio.Play();
+				StartCoroutine("Right");
+			}
+			
+			if ( Inventory.lang == 2 && GUI.Button(Inventory.rightbut, "Go back"))
+			{
+				BlackIn.blackin = true;
+				AudioSource audio = GetComponent<AudioSource>();
+				audio.Play();
+				StartCoroutine("Right");
+			}
+		}
+	}
+	
+	IEnumerator Right()
+	{
+		yield return new WaitForSeconds(0.5f);
+		if ( cartinaPush.cartdown )
+		{
+			cartinaPush.cartinText = 10;
+		}
+
+		if ( PlayBobina.playerPlay )
+		{
+			PlayBobina.playerPause = true;
+			PlayBobina.playerPlay = false;
+		}
+
+		Application.LoadLevel("Scane13");
+	}
+}

@@ -1,0 +1,29 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class CrestRotate : MonoBehaviour {
+    // Use this for initialization
+    void Start() {
+        StartCoroutine("Fade");
+    }
+
+    IEnumerator Fade() {
+        GameObject CrestObj = GameObject.FindWithTag("Crest"); ;
+
+        while (true) {
+            for (int j = 0; j < 15; j++) {
+                CrestObj.transform.Rotate(0f, 0f, -0.4f);
+                yield return new WaitForSeconds(0.05f);
+            }
+            for (int j = 0; j < 30; j++) {
+                CrestObj.transform.Rotate(0f, 0f, 0.4f);
+                yield return new WaitForSeconds(0.05f);
+            }
+            for (int j = 0; j < 15; j++) {
+                CrestObj.transform.Rotate(0f, 0f, -0.4f);
+                yield return new WaitForSeconds(0.05f);
+            }
+        }
+    }
+}

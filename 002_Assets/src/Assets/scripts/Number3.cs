@@ -1,0 +1,119 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Number3 : MonoBehaviour {
+    public static int num3 = 0;
+    BoxCollider numCol;
+
+    CapsuleCollider numSph;
+    Animator numAnim;
+
+    SpriteRenderer num1Ren;
+    SpriteRenderer num2Ren;
+    SpriteRenderer num3Ren;
+    SpriteRenderer num4Ren;
+    SpriteRenderer num5Ren;
+    SpriteRenderer num6Ren;
+    SpriteRenderer num7Ren;
+    SpriteRenderer num8Ren;
+    SpriteRenderer num9Ren;
+    SpriteRenderer num0Ren;
+    public static bool num3Gues = false;
+
+    // Use this for initialization
+    void Start() {
+
+        numCol = GetComponent<BoxCollider>();
+
+        numSph = GetComponent<CapsuleCollider>();
+        numAnim = GetComponent<Animator>();
+
+        num1Ren = GameObject.Find("lockLeft/num3/num1").GetComponent<SpriteRenderer>();
+        num2Ren = GameObject.Find("lockLeft/num3/num2").GetComponent<SpriteRenderer>();
+        num3Ren = GameObject.Find("lockLeft/num3/num3").GetComponent<SpriteRenderer>();
+        num4Ren = GameObject.Find("lockLeft/num3/num4").GetComponent<SpriteRenderer>();
+        num5Ren = GameObject.Find("lockLeft/num3/num5").GetComponent<SpriteRenderer>();
+        num6Ren = GameObject.Find("lockLeft/num3/num6").GetComponent<SpriteRenderer>();
+        num7Ren = GameObject.Find("lockLeft/num3/num7").GetComponent<SpriteRenderer>();
+        num8Ren = GameObject.Find("lockLeft/num3/num8").GetComponent<SpriteRenderer>();
+        num9Ren = GameObject.Find("lockLeft/num3/num9").GetComponent<SpriteRenderer>();
+        num0Ren = GameObject.Find("lockLeft/num3/num0").GetComponent<SpriteRenderer>();
+
+        numAnim.enabled = false;
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+        if (Input.GetMouseButtonDown(0)) {
+            RaycastHit hit;
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+
+            if (numCol.Raycast(ray, out hit, 100.0f)) {
+                num3 += 1;
+
+                if (num3 == 1) {
+                    num3Gues = true;
+                } else {
+                    num3Gues = false;
+                }
+
+                    if (num3 == 10) {
+                    num3 = 0;
+
+                }
+
+                if (num3 == 0) {
+                    num9Ren.enabled = false;
+                    num0Ren.enabled = true;
+                }
+                if (num3 == 1) {
+                    num0Ren.enabled = false;
+                    num1Ren.enabled = true;
+                }
+                if (num3 == 2) {
+                    num1Ren.enabled = false;
+                    num2Ren.enabled = true;
+                }
+                if (num3 == 3) {
+                    num2Ren.enabled = false;
+                    num3Ren.enabled = true;
+                }
+                if (num3 == 4) {
+                    num3Ren.enabled = false;
+                    num4Ren.enabled = true;
+                }
+                if (num3 == 5) {
+                    num4Ren.enabled = false;
+                    num5Ren.enabled = true;
+                }
+                if (num3 == 6) {
+                    num5Ren.enabled = false;
+                    num6Ren.enabled = true;
+                }
+                if (num3 == 7) {
+                    num6Ren.enabled = false;
+                    num7Ren.enabled = true;
+                }
+                if (num3 == 8) {
+                    num7Ren.enabled = false;
+                    num8Ren.enabled = true;
+                }
+                if (num3 == 9) {
+                    num8Ren.enabled = false;
+                    num9Ren.enabled = true;
+                }
+
+
+                StartCoroutine("Time");
+
+            }
+        }
+    }
+
+    IEnumerator Time() {
+        yield return new WaitForSeconds(.1f);
+        numCol.enabled = true;
+    }
+}
