@@ -5,6 +5,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public class HookHit : MonoBehaviour {
+	public static int hookNum;
 	public static bool hookInventory;//объявление статических глобальных перемнных
 	public static bool texthook;
 	public static bool hookdel;

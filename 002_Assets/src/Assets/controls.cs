@@ -70,9 +70,9 @@ public class controls : MonoBehaviour {
 		string but1Map = tempStorage[0].ToString();
 		string pushBut1Map = tempStorage[1].ToString();
 		but1.GetComponent<Image> ().enabled = true;
-		but1.GetComponent<Button> ().enabled = true;
+		but1.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut1.GetComponent<Text>().enabled = true;
-		but1.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but1.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut1(pushBut1Map);
 		});
 		textbut1.GetComponent<Text>().text = "" + but1Map;
@@ -82,9 +82,9 @@ public class controls : MonoBehaviour {
 		string but2Map = tempStorage[0].ToString();
 		string pushBut2Map = tempStorage[1].ToString();
 		but2.GetComponent<Image> ().enabled = true;
-		but2.GetComponent<Button> ().enabled = true;	
+		but2.GetComponent<UnityEngine.UI.Button> ().enabled = true;	
 		textbut2.GetComponent<Text>().enabled = true;
-		but2.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but2.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut2(pushBut2Map);
 		});
 		textbut2.GetComponent<Text>().text = "" + but2Map;
@@ -94,10 +94,10 @@ public class controls : MonoBehaviour {
 		string but3Map = tempStorage[0].ToString();
 		string pushBut3Map = tempStorage[1].ToString();
 		but3.GetComponent<Image> ().enabled = true;
-		but3.GetComponent<Button> ().enabled = true;
+		but3.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut3.GetComponent<Text>().enabled = true;
-		but3.GetComponent<Button>().onClick.RemoveAllListeners();
-		but3.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but3.GetComponent<UnityEngine.UI.Button> ().onClick.RemoveAllListeners();
+		but3.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut3(pushBut3Map);			
 		});
 		textbut3.GetComponent<Text>().text = "" + but3Map;
@@ -107,10 +107,10 @@ public class controls : MonoBehaviour {
 		string but4Map = tempStorage[0].ToString();
 		string pushBut4Map = tempStorage[1].ToString();
 		but4.GetComponent<Image> ().enabled = true;
-		but4.GetComponent<Button> ().enabled = true;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut4.GetComponent<Text>().enabled = true;
-		but4.GetComponent<Button>().onClick.RemoveAllListeners();
-		but4.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but4.GetComponent<UnityEngine.UI.Button> ().onClick.RemoveAllListeners();
+		but4.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut4(pushBut4Map);			
 		});
 		textbut4.GetComponent<Text>().text = "" + but4Map;
@@ -120,9 +120,9 @@ public class controls : MonoBehaviour {
 		string but5Map = tempStorage[0].ToString();
 		string pushBut5Map = tempStorage[1].ToString();
 		but5.GetComponent<Image> ().enabled = true;
-		but5.GetComponent<Button> ().enabled = true;
+		but5.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut5.GetComponent<Text>().enabled = true;
-		but5.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but5.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut5(pushBut5Map);
 		});
 		textbut5.GetComponent<Text>().text = "" + but5Map;
@@ -132,9 +132,9 @@ public class controls : MonoBehaviour {
 		string but6Map = tempStorage[0].ToString();
 		string pushBut6Map = tempStorage[1].ToString();
 		but6.GetComponent<Image> ().enabled = true;
-		but6.GetComponent<Button> ().enabled = true;
+		but6.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut6.GetComponent<Text>().enabled = true;
-		but6.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but6.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut6(pushBut6Map);
 		});
 		textbut6.GetComponent<Text>().text = "" + but6Map;
@@ -144,9 +144,9 @@ public class controls : MonoBehaviour {
 		string but7Map = tempStorage[0].ToString();
 		string pushBut7Map = tempStorage[1].ToString();
 		but7.GetComponent<Image> ().enabled = true;
-		but7.GetComponent<Button> ().enabled = true;
+		but7.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut7.GetComponent<Text>().enabled = true;
-		but7.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but7.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut7(pushBut7Map);
 		});
 		textbut7.GetComponent<Text>().text = "" + but7Map;
@@ -156,9 +156,9 @@ public class controls : MonoBehaviour {
 		string but8Map = tempStorage[0].ToString();
 		string pushBut8Map = tempStorage[1].ToString();
 		but8.GetComponent<Image> ().enabled = true;
-		but8.GetComponent<Button> ().enabled = true;
+		but8.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut8.GetComponent<Text>().enabled = true;
-		but8.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but8.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut8(pushBut8Map);
 		});
 		textbut8.GetComponent<Text>().text = "" + but8Map;
@@ -168,9 +168,9 @@ public class controls : MonoBehaviour {
 		string but9Map = tempStorage[0].ToString();
 		string pushBut9Map = tempStorage[1].ToString();
 		but9.GetComponent<Image> ().enabled = true;
-		but9.GetComponent<Button> ().enabled = true;
+		but9.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut9.GetComponent<Text>().enabled = true;
-		but9.GetComponent<Button> ().onClick.AddListener (delegate() {
+		but9.GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (delegate() {
 			pushBut9(pushBut9Map);
 		});
 		textbut9.GetComponent<Text>().text = "" + but9Map;
@@ -216,7 +216,7 @@ public class controls : MonoBehaviour {
 				GameObject.Find ("drownanim").BroadcastMessage ("Fade", SendMessageOptions.DontRequireReceiver);
 			}
 		} else if (SceneManager.GetActiveScene().buildIndex == 7) {
-			if (!crestcoliderman.mangone) {
+			if (!ShowCrus.mangone) {
 				HideWell ();
 				HideMenu ();
 				Inventory.showInventory = false;//скрыл инвентарь, если скример то не потеряем его при скриплотте
@@ -380,31 +380,31 @@ public class controls : MonoBehaviour {
 
 	void HideControls(){
 		but1.GetComponent<Image> ().enabled = false;
-		but1.GetComponent<Button> ().enabled = false;
+		but1.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut1.GetComponent<Text>().enabled = false;
 		but2.GetComponent<Image> ().enabled = false;
-		but2.GetComponent<Button> ().enabled = false;
+		but2.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut2.GetComponent<Text>().enabled = false;
 		but3.GetComponent<Image> ().enabled = false;
-		but3.GetComponent<Button> ().enabled = false;
+		but3.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut3.GetComponent<Text>().enabled = false;
 		but4.GetComponent<Image> ().enabled = false;
-		but4.GetComponent<Button> ().enabled = false;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut4.GetComponent<Text>().enabled = false;
 		but5.GetComponent<Image> ().enabled = false;
-		but5.GetComponent<Button> ().enabled = false;
+		but5.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut5.GetComponent<Text>().enabled = false;
 		but6.GetComponent<Image> ().enabled = false;
-		but6.GetComponent<Button> ().enabled = false;
+		but6.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut6.GetComponent<Text>().enabled = false;
 		but7.GetComponent<Image> ().enabled = false;
-		but7.GetComponent<Button> ().enabled = false;
+		but7.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut7.GetComponent<Text>().enabled = false;
 		but8.GetComponent<Image> ().enabled = false;
-		but8.GetComponent<Button> ().enabled = false;
+		but8.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut8.GetComponent<Text>().enabled = false;
 		but9.GetComponent<Image> ().enabled = false;
-		but9.GetComponent<Button> ().enabled = false;
+		but9.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut9.GetComponent<Text>().enabled = false;
 		Textimage.GetComponent<Image>().enabled = false;
 		Textfield.GetComponent<Text>().enabled = false;
@@ -430,62 +430,62 @@ public class controls : MonoBehaviour {
 
 	void Showbut4 () {
 		but4.GetComponent<Image> ().enabled = true;
-		but4.GetComponent<Button> ().enabled = true;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut4.GetComponent<Text>().enabled = true;
 	}
 
 	void Hidebut4 () {
 		but4.GetComponent<Image> ().enabled = false;
-		but4.GetComponent<Button> ().enabled = false;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut4.GetComponent<Text>().enabled = false;
 	}
 
 	void Showbut34 () {
 		but3.GetComponent<Image> ().enabled = true;
-		but3.GetComponent<Button> ().enabled = true;
+		but3.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut3.GetComponent<Text>().enabled = true;
 		but4.GetComponent<Image> ().enabled = true;
-		but4.GetComponent<Button> ().enabled = true;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut4.GetComponent<Text>().enabled = true;
 	}
 
 	void ShowbutAll () {	
 		but1.GetComponent<Image> ().enabled = true;
-		but1.GetComponent<Button> ().enabled = true;
+		but1.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut1.GetComponent<Text>().enabled = true;
 		but2.GetComponent<Image> ().enabled = true;
-		but2.GetComponent<Button> ().enabled = true;
+		but2.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut2.GetComponent<Text>().enabled = true;
 		but3.GetComponent<Image> ().enabled = true;
-		but3.GetComponent<Button> ().enabled = true;
+		but3.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut3.GetComponent<Text>().enabled = true;
 		but4.GetComponent<Image> ().enabled = true;
-		but4.GetComponent<Button> ().enabled = true;
+		but4.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut4.GetComponent<Text>().enabled = true;
 		but5.GetComponent<Image> ().enabled = true;
-		but5.GetComponent<Button> ().enabled = true;
+		but5.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut5.GetComponent<Text>().enabled = true;
 		but6.GetComponent<Image> ().enabled = true;
-		but6.GetComponent<Button> ().enabled = true;
+		but6.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut6.GetComponent<Text>().enabled = true;
 		but8.GetComponent<Image> ().enabled = true;
-		but8.GetComponent<Button> ().enabled = true;
+		but8.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 		textbut8.GetComponent<Text>().enabled = true;
 		if (ShowJanitor.levertriger) {			
 			but7.GetComponent<Image>().enabled = true;
-			but7.GetComponent<Button>().enabled = true;
+			but7.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 			textbut7.GetComponent<Text>().enabled = true; 
 		}
 		if (AtticHole.gone || AtticStolbs.WormDead) {
 			but9.GetComponent<Image> ().enabled = true;
-			but9.GetComponent<Button> ().enabled = true;
+			but9.GetComponent<UnityEngine.UI.Button> ().enabled = true;
 			textbut9.GetComponent<Text>().enabled = true;
 		}
 	}
 
 	void HideWell(){//скрыл крест пока вылезает скример
 		but3.GetComponent<Image> ().enabled = false;
-		but3.GetComponent<Button> ().enabled = false;
+		but3.GetComponent<UnityEngine.UI.Button> ().enabled = false;
 		textbut3.GetComponent<Text>().enabled = false;
 	}
 	void HideMenu(){
@@ -597,17 +597,17 @@ public class controls : MonoBehaviour {
 		Inventory.buttonInv4 = (PlayerPrefs.GetString ("buttonInv4") == "true");
 		Inventory.buttonInv5 = (PlayerPrefs.GetString ("buttonInv5") == "true");
 		Inventory.buttonInv6 = (PlayerPrefs.GetString ("buttonInv6") == "true");
-		crestcoliderman.mangone = (PlayerPrefs.GetString ("mangone") == "true");
+		ShowCrus.mangone = (PlayerPrefs.GetString ("mangone") == "true");
 		Inventory.hangtriger = (PlayerPrefs.GetString ("hangtriger") == "true");
 		Inventory.hooktriger = (PlayerPrefs.GetString ("hooktriger") == "true");
 		Inventory.pianotriger = (PlayerPrefs.GetString ("pianotriger") == "true");
 		Inventory.pianotriger2 = (PlayerPrefs.GetString ("pianotriger2") == "true");
 		Inventory.crestinv = (PlayerPrefs.GetString ("crestinv") == "true");
 		Inventory.dollinv = (PlayerPrefs.GetString ("dollinv") == "true");
-		crestHit.scane2text = (PlayerPrefs.GetString ("scane2text") == "true");
+		CrestHitColider.scane2text = (PlayerPrefs.GetString ("scane2text") == "true");
 		crestHit.soundCry2 = (PlayerPrefs.GetString ("soundCry2") == "true");
 		crestHit.textBaby = (PlayerPrefs.GetString ("textBaby") == "true");
-		crestHit.scane3text = (PlayerPrefs.GetString ("scane3text") == "true");
+		CrestHitColider.scane3text = (PlayerPrefs.GetString ("scane3text") == "true");
 		PuttingDoll.puttingDollText = (PlayerPrefs.GetString ("puttingDollText") == "true");
 		OpenDoor.textLock = (PlayerPrefs.GetString ("textLock") == "true");
 		crestHit.crestVisible = (PlayerPrefs.GetString ("crestVisible") == "true");
@@ -761,7 +761,7 @@ public class controls : MonoBehaviour {
 		PlayerPrefs.SetString("buttonInv4", Inventory.buttonInv4.ToString().ToLower());
 		PlayerPrefs.SetString("buttonInv5", Inventory.buttonInv5.ToString().ToLower());
 		PlayerPrefs.SetString("buttonInv6", Inventory.buttonInv6.ToString().ToLower());
-		PlayerPrefs.SetString("mangone", crestcoliderman.mangone.ToString().ToLower());
+		PlayerPrefs.SetString("mangone", ShowCrus.mangone.ToString().ToLower());
 		PlayerPrefs.SetString("hangtriger", Inventory.hangtriger.ToString().ToLower());
 		PlayerPrefs.SetString("hooktriger", Inventory.hooktriger.ToString().ToLower());
 		PlayerPrefs.SetInt("levelnumber", Inventory.levelnumber);
@@ -769,10 +769,10 @@ public class controls : MonoBehaviour {
 		PlayerPrefs.SetString("pianotriger2", Inventory.pianotriger2.ToString().ToLower());
 		PlayerPrefs.SetString("crestinv", Inventory.crestinv.ToString().ToLower());
 		PlayerPrefs.SetString("dollinv", Inventory.dollinv.ToString().ToLower());
-		PlayerPrefs.SetString("scane2text", crestHit.scane2text.ToString().ToLower());
+		PlayerPrefs.SetString("scane2text", CrestHitColider.scane2text.ToString().ToLower());
 		PlayerPrefs.SetString("soundCry2", crestHit.soundCry2.ToString().ToLower());
 		PlayerPrefs.SetString("textBaby", crestHit.textBaby.ToString().ToLower());
-		PlayerPrefs.SetString("scane3text", crestHit.scane3text.ToString().ToLower());
+		PlayerPrefs.SetString("scane3text", CrestHitColider.scane3text.ToString().ToLower());
 		PlayerPrefs.SetString("puttingDollText", PuttingDoll.puttingDollText.ToString().ToLower());
 		PlayerPrefs.SetInt("wellscreamer", Inventory.wellscreamer);
 		PlayerPrefs.SetInt("manchange", WhiteIn.manchange);

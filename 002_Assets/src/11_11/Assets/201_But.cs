@@ -21,19 +21,19 @@ public class But201Touch : MonoBehaviour
 					GetComponent<Animation>().Play("takeBobina");
 					ButBobina.bobina1 = 1;
 					
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы подбираете с кровати старую бобину, интересно что на ней.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2)
+					else if (Inventory.lang == 2)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You pick up an old tape. Looks like it was recorded right here.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3)
+					else if (Inventory.lang == 3)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu récupères une vielle cassette. On dirait qu'elle a été enregistré ici.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4)
+					else if (Inventory.lang == 4)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie holen die alte Bandrolle mit Bett. Offenbar war es auf diesem Tonbandgerät aufgenommen.", SendMessageOptions.DontRequireReceiver);
 					}
@@ -62,19 +62,19 @@ public class But201Touch : MonoBehaviour
 					GetComponent<Animation>().Play("takeScalpel");
 					ButBobina.scalpel = 1;
 					
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы берете скальпель. Он заржавел, но не потерял остроты.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2)
+					else if (Inventory.lang == 2)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You pick up a scalpel. It's rusty but still sharp.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3)
+					else if (Inventory.lang == 3)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu récupères un scalpel. Il est rouillé mais il peut toujours couper.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4)
+					else if (Inventory.lang == 4)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie nehmen ein Skalpell. Er ist rostig, aber nicht an Schärfe verlieren.", SendMessageOptions.DontRequireReceiver);
 					}
@@ -98,19 +98,19 @@ public class But201Touch : MonoBehaviour
 				{
 					ButBobina.picture = 1;
 					
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Реплика картины Иеронима Босха «Увенчание терновым венцом». Висит неровно — хочется поправить.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2)
+					else if (Inventory.lang == 2)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "This is a replica of Hieronymus Bosch's \"Christ Crowned with Thorns\". It's hanging crookedly, it would be better to fix it.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3)
+					else if (Inventory.lang == 3)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Il s'agit d'une réplique du \" Couronnement d'épines\" de Jerôme Bosch. Il est accroché de travers, il vaut mieux le remettre droit.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4)
+					else if (Inventory.lang == 4)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Replik des Hieronymus Bosch \"Die Dornenkrönung\". Hängende uneben — Sie wollen zu beheben.", SendMessageOptions.DontRequireReceiver);
 					}
@@ -126,19 +126,19 @@ public class But201Touch : MonoBehaviour
 					
 					ButBobina.picture = 2;
 					
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы едва касаетесь картины — она с грохотом валится на пол, открывая взору старинный сейф.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2)
+					else if (Inventory.lang == 2)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You touch the frame and the picture falls down. You see an old safe.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3)
+					else if (Inventory.lang == 3)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu touches le cadre et la peinture tombe. Tu aperçois un vieux coffre-fort.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4)
+					else if (Inventory.lang == 4)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie berühren kaum das Bild — Es fällt mit einem Absturz auf den Boden, ein alten Safe enthüllt.", SendMessageOptions.DontRequireReceiver);
 					}
@@ -158,19 +158,19 @@ public class But201Touch : MonoBehaviour
 					Analytics.CustomEvent("TouchDoll");
 					ButBobina.showDoll = 3;
 					
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы попытались взять куклу. Грянул гром. Кажется, что в свете молнии вы увидели силуэт.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2)
+					else if (Inventory.lang == 2)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You try to pick up the doll, but a lightning strike scares you.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3)
+					else if (Inventory.lang == 3)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu essayes de récupérer la poupée, mais un éclair t'effrayes.", SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4)
+					else if (Inventory.lang == 4)
 					{
 						GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie haben versucht, die Puppe zu nehmen. Donner klang. Sie sah die Silhouette im Licht der Blitze.", SendMessageOptions.DontRequireReceiver);
 					}

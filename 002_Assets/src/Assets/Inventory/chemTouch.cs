@@ -30,7 +30,7 @@ public class chemTouch : MonoBehaviour {
 				GameObject.Find ("Inventory").BroadcastMessage("hide", SendMessageOptions.DontRequireReceiver);
 				GameObject.Find ("ContrlPanel").BroadcastMessage("blurAll", SendMessageOptions.DontRequireReceiver);
 				GameObject.Find ("Scenariy").GetComponent<BoxCollider2D>().enabled = true;
-				if (ButMenu.lang == 1)
+				if (Inventory.lang == 1)
 				{
 				GameObject.Find ("Scenariy/1").GetComponent<SpriteRenderer>().enabled = true;
 				}
@@ -52,7 +52,7 @@ public class chemTouch : MonoBehaviour {
 				{
 					GetComponent<BoxCollider2D>().enabled = false;
 					scenNum = 0;
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 					GameObject.Find ("Scenariy/5").GetComponent<SpriteRenderer>().enabled = false;
 					}
@@ -66,7 +66,7 @@ public class chemTouch : MonoBehaviour {
 				}
 				else
 				{
-					if (ButMenu.lang == 1)
+					if (Inventory.lang == 1)
 					{
 					 GameObject.Find ("Scenariy/"+scenNum).GetComponent<SpriteRenderer>().enabled = false;
 					 GameObject.Find ("Scenariy/"+(scenNum+1)).GetComponent<SpriteRenderer>().enabled = true;

@@ -3,6 +3,7 @@ using System.Collections;
 
 public class ButWell : MonoBehaviour
 {
+	public static int showHand;
 	public GUISkin Woods_gui;
 	
 	private IEnumerator Right()

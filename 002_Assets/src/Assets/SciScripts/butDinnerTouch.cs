@@ -19,19 +19,19 @@ public class butDinnerTouch : MonoBehaviour
         {
             if (inven.invObjName == string.Empty || inven.invObjName == null)
             {
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Перед вами старый телескоп, линза разбита поэтому смотреть в него бессмыслено.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You see an old telescope. The lens is broken. It's of no use.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu remarques un vieux télescope. La lentille est cassée. Tu ne peux pas l'utiliser.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Hier ist ein altes Teleskop. Das Objektiv ist gebrochen, so beobachtete bedeutungslos.", SendMessageOptions.DontRequireReceiver);
                 }
@@ -47,19 +47,19 @@ public class butDinnerTouch : MonoBehaviour
             {
                 if (ButDinner.manFall == 0)
                 {
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы пытаетесь дотянуться до потолка, но не дотягиваетесь. Возможно с помощью чего-то...", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You're trying to reach the ceiling, but it's too high. Maybe with something...", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu essayes d'atteindre le plafond mais c'est trop haut. Peut-être que avec quelque chose...", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie versuchen, die Decke zu erreichen, fällt aber kurz. Vielleicht mit etwas...", SendMessageOptions.DontRequireReceiver);
                     }
@@ -117,19 +117,19 @@ public class butDinnerTouch : MonoBehaviour
                         GameObject.Find("Inventory").BroadcastMessage("buttonPick", SendMessageOptions.DontRequireReceiver);
 
                         GameObject.Find("manFallen").GetComponent<BoxCollider2D>().enabled = true;
-                        if (ButMenu.lang == 1)
+                        if (Inventory.lang == 1)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Трещина лопается. Из нее выпадает холодное тело мужчины и со всей силы рушится на стол. У мужчины нет головы. Ваша швабра сломалась под весом трупа.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 2)
+                        else if (Inventory.lang == 2)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The crack breaks. A headless man falls down on the table. The broom breaks under his weight.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 3)
+                        else if (Inventory.lang == 3)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "La fissure craque. Un homme sans tête tombe sur la table. Le balai se brise sous son poids.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 4)
+                        else if (Inventory.lang == 4)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Riss bricht. Von ihm fällt ein kalter Körper eines Mannes und mit der ganzen Kraft fällt auf den Tisch. Der Mann hat keinen Kopf. Ihr Mopp brach unter dem Gewicht einer Leiche nach unten.", SendMessageOptions.DontRequireReceiver);
                         }
@@ -140,19 +140,19 @@ public class butDinnerTouch : MonoBehaviour
                         Analytics.CustomEvent("HitBroomCeiling");
                         ceilingNum++;
                         GameObject.Find("cellHit").GetComponent<AudioSource>().Play();
-                        if (ButMenu.lang == 1)
+                        if (Inventory.lang == 1)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы ударяете черенком швабры по потолку - трещина становится больше. Жидкость начинается капать интенсивней.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 2)
+                        else if (Inventory.lang == 2)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You hit the ceiling with the broom. The crack became wider.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 3)
+                        else if (Inventory.lang == 3)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu frappes le plafond avec le balai, la fissure s'élargit.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 4)
+                        else if (Inventory.lang == 4)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie entfernen den Griff eines Mopp an der Decke — der Riss wird größer. Abtropfen von Flüssigkeit stärker.", SendMessageOptions.DontRequireReceiver);
                         }
@@ -160,19 +160,19 @@ public class butDinnerTouch : MonoBehaviour
                 }
                 else if (ButDinner.manFall == 0)
                 {
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы пытаетесь дотянуться до потолка, но ничего не выходит. Найти бы что-то подлиннее.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You are trying to reach the ceiling, but its useless. If only you could find something longer", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu essayes d'atteindre le plafond, mais c'est sans espoir. Si seulement tu pouvais trouver quelque chose de plus long...", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie versuchen, die Decke zu berühren, aber es kommt nichts heraus. Sie brauchen etwas noch länger.", SendMessageOptions.DontRequireReceiver);
                     }
@@ -200,19 +200,19 @@ public class butDinnerTouch : MonoBehaviour
             {
                 if (ButDinner.manFall == 3)
                 {
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы обыскиваете труп, но ничего больше не находите.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You search the pockets. Empty.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu fouilles dans tes poches. Elles sont vides.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie sehen die Leiche, aber nichts anderes, als zu finden.", SendMessageOptions.DontRequireReceiver);
                     }
@@ -220,19 +220,19 @@ public class butDinnerTouch : MonoBehaviour
                 }
                 else if (ButDinner.manFall == 1)
                 {
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Этому человеку отрезали голову! Что происходит в этом проклятом доме? Находиться здесь опасно.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "This mans head was cut off! What is happening in this accursed house? It's dangerous to be here.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Cet homme a été décapité ! Qu'est-ce qui se passe dans cette maudite maison ? C'est dangereux de rester ici.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Jemand schnitt den Kopf dieses Mannes ab! Was passiert in diesem verdammten Haus? Es ist gefährlich, hier zu sein.", SendMessageOptions.DontRequireReceiver);
                     }
@@ -282,19 +282,19 @@ public class butDinnerTouch : MonoBehaviour
                     ButDinner.manFall = 2;
                     GameObject.Find("cleave").GetComponent<AudioSource>().Play();
                     GameObject.Find("stomat").GetComponent<SpriteRenderer>().enabled = true;
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Кажется вам понравился данный процесс. С вами явно что-то не так.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You look like you enjoy doing this. You're so messed up!", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu as l'air d'aimer faire ça. Tu es tellement dérangé!", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Ich denke, dass Sie den Prozess gefallen hat. Sie sind verrückt!", SendMessageOptions.DontRequireReceiver);
                     }

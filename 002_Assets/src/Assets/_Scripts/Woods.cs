@@ -26,7 +26,7 @@ public class Woods : MonoBehaviour
 		WoodFrontRen = GameObject.Find ("wood2").GetComponent<SpriteRenderer> ();
 		WoodDeadRen = GameObject.Find ("DeathAnim").GetComponent<SpriteRenderer> ();
 		Image Fon1 = GameObject.Find ("MenuBut").GetComponent<Image> ();
-		Button buttonS = GameObject.Find ("MenuBut").GetComponent<Button> ();
+		UnityEngine.UI.Button buttonS = GameObject.Find ("MenuBut").GetComponent<UnityEngine.UI.Button> ();
 		DeathAnim = GameObject.Find ("DeathAnim").GetComponent<Animator> ();
 		text1 = GameObject.Find ("Text1").GetComponent<Text> ();
 		text2 = GameObject.Find ("Text2").GetComponent<Text> ();

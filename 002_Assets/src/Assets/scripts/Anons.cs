@@ -4,21 +4,21 @@ using UnityEngine.SceneManagement;
 
 public class Anons : MonoBehaviour {
 	void Start(){
-		GameObject.Find ("social").GetComponent<Button> ().onClick.AddListener (butSocial);
-		GameObject.Find ("twitter").GetComponent<Button> ().onClick.AddListener (butTwitter);
-		GameObject.Find ("store").GetComponent<Button> ().onClick.AddListener (butStore);
-		GameObject.Find ("menu").GetComponent<Button> ().onClick.AddListener (butMenu);
+		GameObject.Find ("social").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (butSocial);
+		GameObject.Find ("twitter").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (butTwitter);
+		GameObject.Find ("store").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (butStore);
+		GameObject.Find ("menu").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener (butMenu);
 		GameObject.Find("store").GetComponent<Image>().sprite = Resources.Load<Sprite>("Main/gp");
-		if (ButMenu.lang == 1) {
+		if (Inventory.lang == 1) {
 			GameObject.Find("menu").GetComponent<Text>().text = "Меню";
 			GameObject.Find("soon").GetComponent<Text>().text = "Подпишись чтобы не пропустить";
-		} else if(ButMenu.lang == 2) {
+		} else if(Inventory.lang == 2) {
 			GameObject.Find("menu").GetComponent<Text>().text = "Menu";
 			GameObject.Find("soon").GetComponent<Text>().text = "Subscribe to do not miss";
-		} else if(ButMenu.lang == 3) {
+		} else if(Inventory.lang == 3) {
 			GameObject.Find("menu").GetComponent<Text>().text = "Menu";
 			GameObject.Find("soon").GetComponent<Text>().text = "Abonne-toi pour ne pas rater";
-		} else if(ButMenu.lang == 4) {
+		} else if(Inventory.lang == 4) {
 			GameObject.Find("menu").GetComponent<Text>().text = "Menu";
 			GameObject.Find("soon").GetComponent<Text>().text = "Abonnieren Sie nicht verpassen";
 		}
@@ -30,7 +30,7 @@ public class Anons : MonoBehaviour {
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.examplegame");
 	}
 	void butSocial(){
-		if(ButMenu.lang == 1){
+		if(Inventory.lang == 1){
 			Application.OpenURL("https://vk.com/examplegame");
 		} else {
 			Application.OpenURL("https://www.facebook.com/examplegame/");	

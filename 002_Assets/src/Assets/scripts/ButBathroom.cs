@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButBathroom : MonoBehaviour {
+	public static int dinnerKey, shtora, water;
 	public GUISkin Woods_gui;
 	void Start () 
 	{

@@ -3,6 +3,7 @@ using System.Collections;
 
 public class ButBobina : MonoBehaviour 
 {
+	public static int bobina1, bobina2, bobina3, picture, scalpel, showDoll;
 	public GUISkin Woods_gui;
 	
 	void Start () 

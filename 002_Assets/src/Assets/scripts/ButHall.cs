@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButHall : MonoBehaviour {
+	public static int bibleFound, health, revolverArmed, showMap;
 	
 	public GUISkin Woods_gui;
 

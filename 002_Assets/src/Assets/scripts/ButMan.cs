@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButMan : MonoBehaviour {
+	public static int dollTake;
 	 public static bool scane7;
 	public static bool ManGoneText;
 	public static bool ManScremerText;

@@ -5,6 +5,7 @@ using System.Collections;
 
 public class ButMenu : MonoBehaviour
 {
+	public static int GameProgress, adsNum, buyNum;
 	public GUISkin Woods_gui;
 
 	// Use this for initialization

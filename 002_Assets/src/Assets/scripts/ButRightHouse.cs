@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButRightHouse : MonoBehaviour {
+	public static int hangHookTake;
 	public GUISkin Woods_gui;
 	public static bool scane9;
 	IEnumerator Left(){		

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class HangHit : MonoBehaviour {
+	public static int hangNum;
 	
 	public static bool hangInventory;
 	public static bool texthang;

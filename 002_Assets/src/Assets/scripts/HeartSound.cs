@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class HeartSound : MonoBehaviour {
+	public static int showTextTutorial;
 	public static bool heartSound; 
 	void Start () {
 		if (!heartSound) { 

@@ -66,7 +66,7 @@ public class OpenDoor : MonoBehaviour
 			yield return new WaitForSeconds (0.05f);
 			c-= 0.1f;
 		}
-		BlackInLong.blackin = true;
+		BlackIn.blackinlong = true;
 		yield return new WaitForSeconds (6f);
         Application.LoadLevel ("ScaneTrue");
 

@@ -51,7 +51,7 @@ public class babyTouch : MonoBehaviour {
 					GameObject.Find ("Doll").GetComponent<SpriteRenderer>().enabled = true;
 				}
 
-				if (ButMenu.lang == 1)
+				if (Inventory.lang == 1)
 				{
 					if(ButMenu.GameProgress == 2)
 					{
@@ -64,7 +64,7 @@ public class babyTouch : MonoBehaviour {
 					else
 					GameObject.Find("Script").BroadcastMessage("sawPram", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 2)
+				else if (Inventory.lang == 2)
 				{
 					if(ButMenu.GameProgress == 2)
 					{
@@ -77,7 +77,7 @@ public class babyTouch : MonoBehaviour {
 					else
 						GameObject.Find("Script").BroadcastMessage("sawPram", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 3)
+				else if (Inventory.lang == 3)
 				{
 					if(ButMenu.GameProgress == 2)
 					{
@@ -90,7 +90,7 @@ public class babyTouch : MonoBehaviour {
 					else
 						GameObject.Find("Script").BroadcastMessage("sawPram", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 4)
+				else if (Inventory.lang == 4)
 				{
 					if(ButMenu.GameProgress == 2)
 					{
@@ -193,19 +193,19 @@ public class babyTouch : MonoBehaviour {
 			GameObject.Find ("pram").GetComponent<Animation>().Play("putCurf");
 			GameObject.Find ("squaek").GetComponent<AudioSource>().Play();
 			StartCoroutine("CryOn");
-				if (ButMenu.lang == 1)
+				if (Inventory.lang == 1)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Положив крест на место, вы услышали скрип двери. По вашему телу прокатилась волна мурашек.", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 2)
+				else if (Inventory.lang == 2)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You hear a door squeak after putting the crucifix back. It sends chills down your spine.", SendMessageOptions.DontRequireReceiver);
 			}
-				else if (ButMenu.lang == 3)
+				else if (Inventory.lang == 3)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu entends une porte grincer après avoir remis le crucifix à sa place. Des frissons te parcourent l'échine.", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 4)
+				else if (Inventory.lang == 4)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Putting anstelle ein Kruzifix, hören Sie einen quietschende Tür. Eine Welle von Schüttelfrost gefegt durch Ihren Körper.", SendMessageOptions.DontRequireReceiver);
 				}
@@ -223,19 +223,19 @@ public class babyTouch : MonoBehaviour {
 			ButMenu.GameProgress = 3;
 			GameObject.Find ("pram").GetComponent<Animation>().Play("putDoll");
 			GameObject.Find ("laugh").GetComponent<AudioSource>().Play();
-				if (ButMenu.lang == 1)
+				if (Inventory.lang == 1)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Положив куклу в коляску вы услышали жуткий смех. Приготовясь к худшему вы поняли, что ничего страшного так и не произошло.", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 2)
+				else if (Inventory.lang == 2)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You hear an eery laugh. Expecting the worst, you understand that nothing at all has happened.", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 3)
+				else if (Inventory.lang == 3)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu entends un rire sinistre. Tu t'attends au pire mais tu comprends que rien du tout n'est arrivé.", SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 4)
+				else if (Inventory.lang == 4)
 				{
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie setzen die Puppe in einem Kinderwagen und hörte das unheimliche Lachen. Sie bereiten sich auf das Schlimmste, aber nichts Schlimmes ist nicht passiert.", SendMessageOptions.DontRequireReceiver);
 				}

@@ -40,13 +40,13 @@ public class butHallTouch : MonoBehaviour {
 				ButHall.revolverArmed = 1;
 				GameObject.Find("revolverLoad").GetComponent<AudioSource>().Play();
 				GameObject.Find ("bigBible1").GetComponent<BoxCollider2D> ().enabled = true;
-				if(ButMenu.lang == 1){
+				if(Inventory.lang == 1){
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы уже по привычке заряжаете револьвер, в этом проклятом доме нельзя ходить с пустым барабаном.", SendMessageOptions.DontRequireReceiver);
-				} else if(ButMenu.lang == 2){
+				} else if(Inventory.lang == 2){
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You load a bullet into the gun. You just can’t walk around with an empty barrel in this place.", SendMessageOptions.DontRequireReceiver);
-				} else if(ButMenu.lang == 3){
+				} else if(Inventory.lang == 3){
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu recharges ton arme d'une balle. Tu ne peux juste pas te permettre de marcher avec une arme vide dans cet endroit.", SendMessageOptions.DontRequireReceiver);
-				} else if(ButMenu.lang == 4){
+				} else if(Inventory.lang == 4){
 					GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie bereits gewohnheitsmäßig laden die Waffe — in diesem verdammten Haus kann nicht mit einer leeren Trommel gehen.", SendMessageOptions.DontRequireReceiver);
 				}
 			} else {

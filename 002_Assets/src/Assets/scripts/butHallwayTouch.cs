@@ -220,19 +220,19 @@ Analytics.CustomEvent("TakeBroom");
                         ButHallway.takeSvabr = 1;
                         this.GetComponent<Animation>().Play("takeSvabr");
                         GameObject.Find("vedro").GetComponent<BoxCollider2D>().enabled = true;
-                        if (ButMenu.lang == 1)
+                        if (Inventory.lang == 1)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы берете компактную швабру, вдруг понадобится чего-нибудь достать. В качестве орудия она не сгодится.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 2)
+                        else if (Inventory.lang == 2)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You grab a compact broom. It definitely can't be used as a weapon, but would do great to reach something.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 3)
+                        else if (Inventory.lang == 3)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu récupères un balai. Il ne peut définitevement pas être utilisé comme arme, mais il devrait pouvoir t'aider à atteindre quelque chose.", SendMessageOptions.DontRequireReceiver);
                         }
-                        else if (ButMenu.lang == 4)
+                        else if (Inventory.lang == 4)
                         {
                             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie nehmen einen kompakten Mopp — Plötzlich müssen Sie etwas zu bekommen. Als Waffe, ist es nicht verkehrt.", SendMessageOptions.DontRequireReceiver);
                         }
@@ -308,19 +308,19 @@ Analytics.CustomEvent("TakeBroom");
                 }
                 else if(inven.invObjName == "KeyWoods" ||inven.invObjName == "KeyHealth" || inven.invObjName == "KeyHore" ||inven.invObjName == "KeyDinner"  || inven.invObjName == "KeyJanitor")
                 {
-                    if(ButMenu.lang == 1)
+                    if(Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Ключ не сможет ему навредить, лучше приберечь его для подходящей двери!", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if(ButMenu.lang == 2)
+                    else if(Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The key can not hurt him, better to save it for a suitable door!", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if(ButMenu.lang == 3)
+                    else if(Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "La clé ne va pas le blesser, ne vaudrait-il pas mieux la garder pour ouvrir une porte?", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if(ButMenu.lang == 4)
+                    else if(Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Der Schlüssel schadet ihm nicht. Besser den Schlüssel für eine passende Tür zu retten.", SendMessageOptions.DontRequireReceiver);
                     }

@@ -48,16 +48,16 @@ public class butJanitorTouch : MonoBehaviour {
 					//ANALYTICS
 					Analytics.CustomEvent("Push1JanitorPoster");
 
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Постер с голой девушкой на каком-то диком звере. У нее привлекательные формы.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2) {
+					else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","A picture of a naked woman on some kind of a beast. She is attractive.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3) {
+					else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Une photo d'une femme nue sur une sorte de bête. Elle est attirante.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4) {
+					else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Poster mit nackten Frau auf einem wilden Tier. Das Mädchen hat eine attraktive Form.",SendMessageOptions.DontRequireReceiver);
 					}
 				}
@@ -67,16 +67,16 @@ public class butJanitorTouch : MonoBehaviour {
 					Analytics.CustomEvent("Push2JanitorPoster");
 
 					ButMsWoods.sawHore = 2;
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Вы еще раз смотрите на постер. Картинка у вас в голове проясняется.",SendMessageOptions.DontRequireReceiver);				
 					}
-					else if (ButMenu.lang == 2) {
+					else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","You observe the poster. Wait a minute...",SendMessageOptions.DontRequireReceiver);				
 					}
-					else if (ButMenu.lang == 3) {
+					else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Tu observes le poster. Attends une minute...",SendMessageOptions.DontRequireReceiver);				
 					}
-					else if (ButMenu.lang == 4) {
+					else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Sie suchen noch einmal auf das Plakat. Alles wird klar.",SendMessageOptions.DontRequireReceiver);				
 					}
 				}
@@ -86,16 +86,16 @@ public class butJanitorTouch : MonoBehaviour {
 					Analytics.CustomEvent("Push3JanitorPoster");
 
 					ButMsWoods.sawHore = 3;
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Да это же Вавилонская блудница! Вы заметили, что постер немного вздут.",SendMessageOptions.DontRequireReceiver);								
 					}
-					else if (ButMenu.lang == 2) {
+					else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Oh! This is The Whore of Babylon. It's seems like the poster is shaking...",SendMessageOptions.DontRequireReceiver);								
 					}
-					else if (ButMenu.lang == 3) {
+					else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Oh! C'est La Putain de Babylone. On dirait que le poster trembler...",SendMessageOptions.DontRequireReceiver);								
 					}
-					else if (ButMenu.lang == 4) {
+					else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Ja, das ist die Hure von Babylon! Sie merken, dass das Plakat ein wenig geschwollen.",SendMessageOptions.DontRequireReceiver);		
 					}
 				}
@@ -107,16 +107,16 @@ public class butJanitorTouch : MonoBehaviour {
 					gameObject.GetComponent<SpriteRenderer>().enabled = false;
 					ButMsWoods.sawHore = 4;
 					
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Вы прикасаетесь к постеру. Ваша рука проваливается в стену, открывая виду старый ржавый переключатель.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 2) {
+					else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","You touch the poster and your arm rips through it. It's a hidden lever.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 3) {
+					else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","En touchant le poster, tu t'écorches le bras. Il s'agit d'un levier caché.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 4) {
+					else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Sie berühren das Plakat. Ihre Hand fällt in eine Wand, um den Geist alten rostigen Umschalter öffnen.",SendMessageOptions.DontRequireReceiver);			
 					}
 
@@ -127,16 +127,16 @@ public class butJanitorTouch : MonoBehaviour {
 				}
 				
 				else if (ButMsWoods.sawHore < 6) { //попытаться дернуть рычаг
-					if (ButMenu.lang == 1) {			
+					if (Inventory.lang == 1) {			
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Вы с силой дергаете рычаг, но ржавчина крепко сцепила механизм.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 2) {	
+					else if (Inventory.lang == 2) {	
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","You pull the lever, but it's stuck. Rust. You gotta remove the rust somehow.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 3) {	
+					else if (Inventory.lang == 3) {	
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Tu pousses le levier mais il est rouillé. La rouille. Tu dois enlever la rouille.",SendMessageOptions.DontRequireReceiver);
 					}
-					else if (ButMenu.lang == 4) {	
+					else if (Inventory.lang == 4) {	
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Sie ziehen Hebel, aber der Rost fest festgenagelt Mechanismus.",SendMessageOptions.DontRequireReceiver);
 					}
 
@@ -153,16 +153,16 @@ public class butJanitorTouch : MonoBehaviour {
 
 					gameObject.GetComponent<BoxCollider2D>().enabled = false;
 					
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Теперь рычаг поддается, вы слышите грохот в коридоре.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 2) {
+					else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","You pull the lever and hear a noise in the corridor. Something has fallen.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 3) {
+					else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Tu tires un levier et tu entends un bruit dans le couloir. Quelque chose vient de tomber.",SendMessageOptions.DontRequireReceiver);			
 					}
-					else if (ButMenu.lang == 4) {
+					else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Nun sind die Hebel bewegt. Sie hören das Rauschen auf dem Flur.",SendMessageOptions.DontRequireReceiver);			
 					}
 					ButMenu.GameProgress = 15;
@@ -180,16 +180,16 @@ public class butJanitorTouch : MonoBehaviour {
 			
 			else { //ЕСЛИ ЕСТЬ ПРЕДМЕТ В РУКЕ
 				if ((inven.invObjName == "Soda") && (ButMsWoods.sawHore > 3)) {				
-				if (ButMenu.lang == 1) {
+				if (Inventory.lang == 1) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Сода сыпется сквозь механизм на пол, в таком состоянии она не сработает.",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 2) {
+				else if (Inventory.lang == 2) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","The soda just went through. It's no use in its current condition.",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 3) {
+				else if (Inventory.lang == 3) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Le soda est passé à travers. Il n'est pas utile dans de telles conditions...",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 4) {
+				else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Soda strömt durch den Mechanismus des Fußbodens, es funktioniert nicht in diesem Zustand.",SendMessageOptions.DontRequireReceiver);
 				}
 			}
@@ -207,16 +207,16 @@ public class butJanitorTouch : MonoBehaviour {
 				});
 				GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage, SendMessageOptions.DontRequireReceiver);
 				
-				if (ButMenu.lang == 1) {
+				if (Inventory.lang == 1) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Сода медленно разъедает ржавчину. Кажется, что теперь рычаг возможно повернуть.",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 2) {
+				else if (Inventory.lang == 2) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","The soda cleans off the rust. The lever seems to work now.",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 3) {
+				else if (Inventory.lang == 3) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Le soda a enlevé la rouille. Le levier semble maintenant marcher.",SendMessageOptions.DontRequireReceiver);
 				}
-				else if (ButMenu.lang == 4) {
+				else if (Inventory.lang == 4) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage("changeText","Soda isst langsam den Rost entfernt. Es scheint, dass es nun möglich ist, den Hebel zu drehen.",SendMessageOptions.DontRequireReceiver);
 				}
 

@@ -61,13 +61,13 @@ public class butMsWoodsTouch : MonoBehaviour {
 
 				GameObject.Find ("ContrlPanel").BroadcastMessage ("Showbut", 4, SendMessageOptions.DontRequireReceiver);
 
-				if (ButMenu.lang == 1) {
+				if (Inventory.lang == 1) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вы вставляете пулю в револьвер и прокручиваете барабан — хоть какое-то чувство безопасности.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) {
+				} else if (Inventory.lang == 2) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "You load the gun and spin the barrel. You feel more safe now.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) {
+				} else if (Inventory.lang == 3) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Tu recharges le revolver et fait tourner le barillet, tu te sens un peu plus en sécurité maintenant.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) {
+				} else if (Inventory.lang == 4) {
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Sie legen eine Kugel in die Revolvertrommel und blättern. Es gibt ein Gefühl der Sicherheit.", SendMessageOptions.DontRequireReceiver);
 				}  
 
@@ -103,23 +103,23 @@ public class butMsWoodsTouch : MonoBehaviour {
 			} else if (inven.invObjName == "Revolver") {
 				if (ButHall.revolverArmed == 0) {
 					GameObject.Find ("revoEmpty").GetComponent<AudioSource> ().Play ();
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Преодолевая страх, вы давите на курок револьвера. Он не заряжен. Кажется, девушка на это никак не отреагировала.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 2) {
+					} else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Overcoming fear, you point the gun at the woman. You realise that your gun is empty. The woman ignores it.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 3) {
+					} else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Surmontant ta peur, tu pointes ton arme sur la femme. Tu réalises que ton arme n'est pas chargé. La femme l'ignore.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 4) {
+					} else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Die Überwindung der Angst, drücken Sie den Auslöser des Revolvers. Er war nicht in Rechnung gestellt. Es scheint, das Mädchen es nicht reagieren.", SendMessageOptions.DontRequireReceiver);
 					}
 				} else {
-					if (ButMenu.lang == 1) {
+					if (Inventory.lang == 1) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вы наводите револьвер на беззащитную девушку, но совесть не позволяет совершить столь низкий поступок. Странно, от ее вида вам не по себе.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 2) {
+					} else if (Inventory.lang == 2) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "You aim the gun at the unarmed woman. Your conscience doesn't allow you to do something so cheap. Weird, her look gives you chills.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 3) {
+					} else if (Inventory.lang == 3) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Tu mets en joue la femme désarmé avec le revolver. Ta conscience ne t'autorise pas un geste aussi lâche. Bizarrement, elle te donne des frisson.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 4) {
+					} else if (Inventory.lang == 4) {
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Sie zielen darauf ab, die Waffe auf das wehrlose Mädchen, aber Gewissen erlaubt es nicht, eine so niedrige Handlung zu machen. Von dem Mädchen ist beunruhigend.", SendMessageOptions.DontRequireReceiver);
 					}
 				}

@@ -162,10 +162,10 @@ public class butPictureTouch : MonoBehaviour {
                     if (ButPicture.screamerPicture < 1)
                     {
                         ButPicture.screamerPicture = 1;
-                        if (ButMenu.lang == 1) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вылезая из под кровати, вы почувствовали холод. В комнате что-то изменилось.", SendMessageOptions.DontRequireReceiver);
-                        else if (ButMenu.lang == 2) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You feel the room is getting colder. Something has changed...", SendMessageOptions.DontRequireReceiver);
-                        else if (ButMenu.lang == 3) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu sens que la pièce devient de plus en plus froide. Quelque chose a changé...", SendMessageOptions.DontRequireReceiver);
-                        else if (ButMenu.lang == 4) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Raus aus unter dem Bett, fühlen Sie sich kalt. Etwas hat sich in den Raum verändert.", SendMessageOptions.DontRequireReceiver);
+                        if (Inventory.lang == 1) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вылезая из под кровати, вы почувствовали холод. В комнате что-то изменилось.", SendMessageOptions.DontRequireReceiver);
+                        else if (Inventory.lang == 2) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You feel the room is getting colder. Something has changed...", SendMessageOptions.DontRequireReceiver);
+                        else if (Inventory.lang == 3) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu sens que la pièce devient de plus en plus froide. Quelque chose a changé...", SendMessageOptions.DontRequireReceiver);
+                        else if (Inventory.lang == 4) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Raus aus unter dem Bett, fühlen Sie sich kalt. Etwas hat sich in den Raum verändert.", SendMessageOptions.DontRequireReceiver);
                     }
                     if (ButPicture.screamerPicture < 2)
                     {
@@ -278,10 +278,10 @@ public class butPictureTouch : MonoBehaviour {
                     ButPicture.screamerPicture = 0;
                     GameObject.Find("lightOff").GetComponent<SpriteRenderer>().enabled = false;
                     GameObject.Find("flashlightOn").GetComponent<SpriteRenderer>().enabled = false;
-                    if (ButMenu.lang == 1) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Свет загорелся. Странно, кажется в комнате что-то изменилось.", SendMessageOptions.DontRequireReceiver);
-                    else if (ButMenu.lang == 2) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Lights are back. That's strange. You feel something has changed.", SendMessageOptions.DontRequireReceiver);
-                    else if (ButMenu.lang == 3) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Les lumières sont de retour. Bizarre. Tu sens que quelque chose a changé.", SendMessageOptions.DontRequireReceiver);
-                    else if (ButMenu.lang == 4) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Licht wird eingeschaltet. Sonderbar, es scheint, dass in dem Raum verändert hatte.", SendMessageOptions.DontRequireReceiver);
+                    if (Inventory.lang == 1) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Свет загорелся. Странно, кажется в комнате что-то изменилось.", SendMessageOptions.DontRequireReceiver);
+                    else if (Inventory.lang == 2) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Lights are back. That's strange. You feel something has changed.", SendMessageOptions.DontRequireReceiver);
+                    else if (Inventory.lang == 3) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Les lumières sont de retour. Bizarre. Tu sens que quelque chose a changé.", SendMessageOptions.DontRequireReceiver);
+                    else if (Inventory.lang == 4) GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Licht wird eingeschaltet. Sonderbar, es scheint, dass in dem Raum verändert hatte.", SendMessageOptions.DontRequireReceiver);
 
                 }
 

@@ -29,44 +29,44 @@ public class endText : MonoBehaviour {
 	int titles = 0;
 	void textWakeUp() {
 		if(wakeUp==0) {
-			if(ButMenu.lang == 1) {
+			if(Inventory.lang == 1) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Вы приходите в сознание и понимаете, что ужас позади. Мотор автомобиля тихо работает, унося вас прочь от кошмара.";
 			}
-			if(ButMenu.lang == 2) {
+			if(Inventory.lang == 2) {
 				GameObject.Find("textCar").GetComponent<Text>().text="You're awake. You realise that the nightmare is over. The car gently carries you away from the woods.";
 			}
-			if(ButMenu.lang == 3) {
+			if(Inventory.lang == 3) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Tu es réveillé. Tu te rends compte que ce cauchemar est terminé. Une voiture t'emmène loin de ces bois.";
 			}
-			if(ButMenu.lang == 4) {
+			if(Inventory.lang == 4) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Sie kommen, um das Bewusstsein und realisieren alle dahinter. Das Auto läuft leise, Wegnehmen Sie von dem Alptraum.";
 			}
 		}
 		if(wakeUp==1) {
-			if(ButMenu.lang == 1) {
+			if(Inventory.lang == 1) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Вам все равно куда ехать, главное подальше отсюда. Вы наконец можете расслабиться и устраиваетесь поудобней на мягком сидении автомобиля.";
 			}
-			if(ButMenu.lang == 2) {
+			if(Inventory.lang == 2) {
 				GameObject.Find("textCar").GetComponent<Text>().text="You don't care where to go. You've escaped that cursed house, that's all that's important.";
 			}
-			if(ButMenu.lang == 3) {
+			if(Inventory.lang == 3) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Tu te fiches où aller. Tu t'es échappé de cette maudite maison, c'est ce qui est le plus important.";
 			}
-			if(ButMenu.lang == 4) {
+			if(Inventory.lang == 4) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Sie kümmern sich nicht, wohin sie gehen, die Hauptsache hier raus. Sie können endlich entspannen und ruhig auf dem weichen Sitz des Autos sitzen.";
 			}
 		}
 		if(wakeUp==2) {
-			if(ButMenu.lang == 1) {
+			if(Inventory.lang == 1) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Перед тем как провалится в сон, ваша рука нащупываете бумажку. Она исписана с двух сторон.";
 			}
-			if(ButMenu.lang == 2) {
+			if(Inventory.lang == 2) {
 				GameObject.Find("textCar").GetComponent<Text>().text="After falling asleep again you notice a paper sheet near you, it's completely worn out.";
 			}
-			if(ButMenu.lang == 3) {
+			if(Inventory.lang == 3) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Après t'être endormi de nouveau, tu remarques une feuille de papier à côté de toi. Elle est complètement usée.";
 			}
-			if(ButMenu.lang == 4) {
+			if(Inventory.lang == 4) {
 				GameObject.Find("textCar").GetComponent<Text>().text="Bevor du einschläfst, fühlt sich den Arm ein Stück Papier.\nEr ist mit zwei Seiten bemalt.";
 			}
 		}
@@ -109,24 +109,24 @@ public class endText : MonoBehaviour {
 		if(titles==5) {
 			Analytics.CustomEvent("ShowAnons");
 			PlayerPrefs.SetInt("level", 22);
-			GameObject.Find("social").GetComponent<Button>().onClick.AddListener(butSocial);
-			GameObject.Find("twitter").GetComponent<Button>().onClick.AddListener(butTwitter);
-			GameObject.Find("store").GetComponent<Button>().onClick.AddListener(butStore);
-			GameObject.Find("menu").GetComponent<Button>().onClick.AddListener(butMenu);
+			GameObject.Find("social").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener(butSocial);
+			GameObject.Find("twitter").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener(butTwitter);
+			GameObject.Find("store").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener(butStore);
+			GameObject.Find("menu").GetComponent<UnityEngine.UI.Button> ().onClick.AddListener(butMenu);
 			GameObject.Find("store").GetComponent<Image>().sprite = Resources.Load<Sprite>("Main/gp");
-			if(ButMenu.lang == 1) {
+			if(Inventory.lang == 1) {
 				GameObject.Find("menu").GetComponent<Text>().text="Меню";
 				GameObject.Find("soon").GetComponent<Text>().text="Подпишись чтобы не пропустить";
 			}
-			if(ButMenu.lang == 2) {
+			if(Inventory.lang == 2) {
 				GameObject.Find("menu").GetComponent<Text>().text="Menu";
 				GameObject.Find("soon").GetComponent<Text>().text="Subscribe to do not miss";
 			}
-			if(ButMenu.lang == 3) {
+			if(Inventory.lang == 3) {
 				GameObject.Find("menu").GetComponent<Text>().text="Menu";
 				GameObject.Find("soon").GetComponent<Text>().text="Abonne-toi pour ne pas rater";
 			}
-			if(ButMenu.lang == 4) {
+			if(Inventory.lang == 4) {
 				GameObject.Find("menu").GetComponent<Text>().text="Menu";
 				GameObject.Find("soon").GetComponent<Text>().text="Abonnieren Sie nicht verpassen";
 			}
@@ -145,7 +145,7 @@ public class endText : MonoBehaviour {
 	}
 
 	void butSocial() {
-		if(ButMenu.lang == 1) {
+		if(Inventory.lang == 1) {
 			Application.OpenURL("https://community-ru.example/game");
 		}
 		else {

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButAttic : MonoBehaviour {
+	public static int atticCode1, atticCode2, atticCode3, atticCode4, atticCode5, atticCode6, takeAxe;
 	public GUISkin Woods_gui;//скин надписи и кнопок
 
 	IEnumerator Right (){//выход по кнопке вниз by_button

@@ -18,19 +18,19 @@ public class manTouch : MonoBehaviour
                     GameObject.FindWithTag("inv").BroadcastMessage("AddItem", "Doll", SendMessageOptions.DontRequireReceiver);
                     ButMan.dollTake = 2;
                     GameObject.Find("fon").GetComponent<Animation>().Play("takeDoll");
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы подбираете детскую куклу, она изуродована. Что за люди вырастут из детей, что сотворили с куклой такое.", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You pick up a mutilated doll. What kind of man would a kid doing such things to toys grow up into?", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu récupères une poupée mutilée. Quel genre d'homme deviendra un enfant qui a fait subir de telles choses à ces jouets?", SendMessageOptions.DontRequireReceiver);
                     }
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                     {
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie wählen die Puppe nach oben — Puppe entstellt wurde. Welche Kinder aufwachsen, die so die Puppe vermasselt.", SendMessageOptions.DontRequireReceiver);
                     }
@@ -60,19 +60,19 @@ public class manTouch : MonoBehaviour
                 StartCoroutine("ShowCrest");
                 GameObject.Find("Script").BroadcastMessage("showBut", SendMessageOptions.DontRequireReceiver);
                 
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы достали крест, и в этот момент человека в черном забила дрожь, и он унесся вдаль. Вам показалось, что он буквально превратился в облако едкого дыма. Страх окутывает вас, но выхода нет, придется идти дальше.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You take out the crucifix and at that very moment the dark man starts to tremble. He literally turns into a cloud of black smoke and flies away. You're frightened. Now the path is clear.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu sors le crucifix et à ce moment l'homme sombre commence à trembler. Il s'est littéralement transformé en un nuage de fumée noire et s'est envolé. Tu est transi de peur. La voie est libre maintenant.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie rausziehen das Kreuz. Schwarzer Mann begann zu zittern und lief weg. Sie dachte, dass er buchstäblich in eine Wolke von beißendem Rauch verwandelt. Angst umgibt Sie, aber es gibt kein Entkommen, es notwendig ist, weiter zu gehen.", SendMessageOptions.DontRequireReceiver);
                 }

@@ -20,19 +20,19 @@ public class rightHouseTouch : MonoBehaviour
                     ButRightHouse.hangHookTake = 3;
                 }
                 GetComponent<Animation>().Play("hangTake");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы дергаете за петлю висельника, она с легкостью падает вам в руки. Узел ослаб, видимо она висит здесь очень давно.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You grab the rope and it slips into your hands easily. Looks like it’s been here for a very long time.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu attrapes la corde et elle glisse dans tes mains facilement. On dirait que cette corde est là, depuis un moment.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie ziehen die Schlinge des Henkers, fällt sie leicht in der Hand. Knoten schwach, wahrscheinlich hängt die Schlinge eine sehr lange Zeit.", SendMessageOptions.DontRequireReceiver);
                 }
@@ -47,19 +47,19 @@ public class rightHouseTouch : MonoBehaviour
             if (inven.invObjName == string.Empty || inven.invObjName == null)
             {
                 GameObject.Find("closeLock").GetComponent<AudioSource>().Play();
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Стальной замок крепко, мертвой хваткой, вцепился в двери, без ключа не обойтись.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "A massive steel lock seals the doors, you probably need a key to remove it.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "L'énorme cadenas ferme les portes, tu as probablement besoin d'une clé pour l'enlever.", SendMessageOptions.DontRequireReceiver);
                 }
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Stahlschloss dicht Würgegriff, griff nach der Tür — ohne Schlüssel nicht tun kann.", SendMessageOptions.DontRequireReceiver);
                 }

@@ -79,19 +79,19 @@ public class wellTouch : MonoBehaviour
             else if(inven.invObjName=="Hook")
             {
                 Analytics.CustomEvent("TryHookKey");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Крюк бы подошел для того, чтобы зацепить ключ. Жаль что он коротковат...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The hook would do great, but it's too short...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Un crochet serait une bonne idée, mais ce n'est pas assez long...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Haken kommen würde, um den Schlüssel zu fangen. Schade, dass er ein wenig zu kurz ist...", SendMessageOptions.DontRequireReceiver);
                 }
@@ -99,19 +99,19 @@ public class wellTouch : MonoBehaviour
             else if(inven.invObjName == "Hang")
             {
                 Analytics.CustomEvent("TryHangKey");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Веревка достает до руки, но ей никак не подцепить ключ...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The rope can reach the key, but it can't hook it...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "La corde atteint la clé mais elle ne peut pas l'accrocher...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Das Seil berührt die Hand, aber es nicht den Schlüssel greifen...", SendMessageOptions.DontRequireReceiver);
                 }
@@ -142,19 +142,19 @@ public class wellTouch : MonoBehaviour
                 ButMenu.GameProgress = 6;
                 GameObject.Find("arm").GetComponent<Animation>().Play("hideHand");
                 GameObject.Find("ContrlPanel").BroadcastMessage("Hidebut", 3, SendMessageOptions.DontRequireReceiver);
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы вытягиваете ключ с помощью веревки и крюка, при этом рука медленно уходит в темную глубь воды... Мурашки по коже.", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You pick up the key. The arm slowly drowns. Your skin is crawling.", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu récupère la clé, le bras coule lentement... Tu as la chair de poule...", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie ziehen den Schlüssel mit Hilfe des Seils und Haken.Die Hand sank langsam in die dunklen Tiefen des Wassers... Gänsehaut...", SendMessageOptions.DontRequireReceiver);
                 }
@@ -177,19 +177,19 @@ public class wellTouch : MonoBehaviour
                 ButWell.showHand = 2;
                 GameObject.Find("curf").GetComponent<Animation>().Play("dropCrest");
                 StartCoroutine("Time");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы пытаетесь дотянуться крестом до руки и случайно роняете его в воду. Теперь вас не покидает ощущение, что вы совершили ужасную ошибку.", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You're trying to reach the key with a crucifix, and accidentally drop it into the water. You feel like you've made a terrible mistake.", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu essayes d'atteindre la clé avec le crucifix, mais tu la fais accidentellement tomber dans l'eau. Tu as l'impression d'avoir fait une terrible erreur.", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie ziehen das Kreuz zu den Händen. Versehentlich Sie fallen das Kreuz ins Wasser. Jetzt können Sie das Gefühl nicht los, dass Sie einen schrecklichen Fehler gemacht.", SendMessageOptions.DontRequireReceiver);
                 }
@@ -208,19 +208,19 @@ public class wellTouch : MonoBehaviour
             else if(inven.invObjName=="Hook")
             {
                 Analytics.CustomEvent("TryHookCurf");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Крюком можно было бы попробовать зацепить крест. Жаль что он коротковат.. Может вам швырнуть в колодец еще что нибудь?", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The hook would do great to pick the crucifix, but it's too short. Maybe you should throw something else in there, hey?", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Un crochet serait parfait pour prendre le crucifix, mais c'est trop court. Peut-être que tu devrais lancer ça autre part, hein?", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Haken könnte versuchen, das Kreuz zu fangen. Schade, dass er ein wenig zu kurz ist ... Kann schleudern in die Brunnenanlage noch etwas ist?", SendMessageOptions.DontRequireReceiver);
                 }
@@ -229,19 +229,19 @@ public class wellTouch : MonoBehaviour
             else if (inven.invObjName == "Hang")
             {
                 Analytics.CustomEvent("TryHangCurf");
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Веревка достает до руки, но ей никак не подцепить крест. Как вам могло прийти в голову такое — выкинуть крест..", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 2)
+                if (Inventory.lang == 2)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "The rope can reach the crucifix, but it can't hook it. What made you throw the crucifix in there, anyway?", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 3)
+                if (Inventory.lang == 3)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "La corde atteint la clé mais elle ne peut pas accrocher le crucifix. Comment est-ce que tu es arrivé à l'idée de lancer le crucifix?", SendMessageOptions.DontRequireReceiver);
                 }
-                if (ButMenu.lang == 4)
+                if (Inventory.lang == 4)
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Das Seil berührt die Hand, aber es nicht das Kreuz greifen. Wie Sie in den Sinn kommen könnte, das Kreuz zu werfen...", SendMessageOptions.DontRequireReceiver);
                 }

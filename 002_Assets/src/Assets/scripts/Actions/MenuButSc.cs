@@ -4,8 +4,8 @@ using UnityEngine.UI;
 
 public class MenuButSc : MonoBehaviour
 {
-    Button menubut;
-    Button bagbut;
+    UnityEngine.UI.Button menubut;
+    UnityEngine.UI.Button bagbut;
     bool menutriger;
     GameObject menuuu;
     GameObject bag;
@@ -16,9 +16,9 @@ public class MenuButSc : MonoBehaviour
     {
         menuuu = GameObject.Find("MenuBut");
         bag = GameObject.Find("BagBut");
-        menubut = menuuu.GetComponent<Button>();
+        menubut = menuuu.GetComponent<UnityEngine.UI.Button>();
         menubut.onClick.AddListener(() => { loadMenu(); });
-        bagbut = GameObject.Find("BagBut").GetComponent<Button>();
+        bagbut = GameObject.Find("BagBut").GetComponent<UnityEngine.UI.Button>();
         bagbut.onClick.AddListener(() => { loadBag(); });
         AtticStolbs.chervOn = false;
     }

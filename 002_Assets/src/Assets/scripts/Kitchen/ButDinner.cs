@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButDinner : MonoBehaviour {
+    public static int atticShow, manFall;
     public GUISkin Woods_gui;
     SpriteRenderer CellRen;
     SpriteRenderer CellFlash;

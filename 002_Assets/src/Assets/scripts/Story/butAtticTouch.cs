@@ -16,16 +16,16 @@ public class butAtticTouch : MonoBehaviour
 
             {
 
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы понимаете, что это труп маленькой Рози Вудс, кровь застывает у вас в венах. Вы дотрагиваетесь до ее руки, пульса нет...", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You realise that this is the corpse of little Rosie Woods. There is no pulse. The blood freezes in your veins.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu réalises que c'est le corps de la petite Rossie Woods. Il n'y a aucun pouls. Le sang se glace dans tes veines.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie verstehen, dass es sich um eine Leiche wenig Rosie Woods ist. Das Blut gefriert in den Adern. Sie berühren ihre Hand, keinen Puls mehr...", SendMessageOptions.DontRequireReceiver);
 
             }
@@ -36,16 +36,16 @@ public class butAtticTouch : MonoBehaviour
 
             {
 
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы заносите топор над трупом Рози, но через секунду приходите в себя и медленно опускаете топор. Этот дом помутняет ваш разум, нужно торопиться.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "You put an ax over Rosie's corpse, but after a second come to your senses and slowly lower your ax. This house is clouding your mind, you need to hurry.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tu lèves ta hache devant le corps de Rosie, mais après une seconde, tu reprends tes esprits et abaisses lentement ta hache. Cette maison t'embrouille l'esprit, tu dois te dépêcher.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie hob die Axt über die Leiche von Rosie aber später finden Sie sich wieder und entfernen die Axt. Dieses Haus trübt Ihren Geist, müssen Sie sich beeilen.", SendMessageOptions.DontRequireReceiver);
 
             }
@@ -258,16 +258,16 @@ public class butAtticTouch : MonoBehaviour
 
                 Analytics.CustomEvent("TryKillWormAxe");
 
-                if (ButMenu.lang == 1)
+                if (Inventory.lang == 1)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Эта тварь слишком быстрая, похоже что топор тут не поможет.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 2)
+                else if (Inventory.lang == 2)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "This creature is too fast, it seems that the ax does not help here.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 3)
+                else if (Inventory.lang == 3)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Cette créature est trop rapide, on dirait que la hache ne te sera d'aucune utilité ici.", SendMessageOptions.DontRequireReceiver);
 
-                else if (ButMenu.lang == 4)
+                else if (Inventory.lang == 4)
                     GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Dieses Monster ist zu schnell – die Axt hier nicht helfen.", SendMessageOptions.DontRequireReceiver);
 
             }
@@ -310,16 +310,16 @@ public class butAtticTouch : MonoBehaviour
 
                     GameObject.Find("ContrlPanel").BroadcastMessage("Showbut", 4, SendMessageOptions.DontRequireReceiver);
 
-                    if (ButMenu.lang == 1)
+                    if (Inventory.lang == 1)
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Вы стреляете в чудище, оно падает на пол. На шее у него вы замечаете что-то блестящее.", SendMessageOptions.DontRequireReceiver);
 
-                    else if (ButMenu.lang == 2)
+                    else if (Inventory.lang == 2)
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "A loud shot. The creature falls down as you shoot it. You notice that something hangs on its neck.", SendMessageOptions.DontRequireReceiver);
 
-                    else if (ButMenu.lang == 3)
+                    else if (Inventory.lang == 3)
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Tir assourdissant. La créature s'écroule dès que tu as tiré. Tu a remarqué que quelque chose est accroché à son cou.", SendMessageOptions.DontRequireReceiver);
 
-                    else if (ButMenu.lang == 4)
+                    else if (Inventory.lang == 4)
                         GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Sie schießen die Monster, es auf den Boden fällt. Man merkt, etwas glänzend auf den Hals.", SendMessageOptions.DontRequireReceiver);
 
                     Destroy(GameObject.Find("WormAnim"));

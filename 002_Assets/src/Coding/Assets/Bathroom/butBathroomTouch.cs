@@ -27,16 +27,16 @@ public class butBathroomTouch : MonoBehaviour {
 
 					StopCoroutine("Time");
 					StartCoroutine("Time");
-						if (ButMenu.lang == 1) 
+						if (Inventory.lang == 1) 
 						{
 							GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вода есть, но она темноватого цвета. Не думаю, что стоит ее пить.", SendMessageOptions.DontRequireReceiver);
-						} else if (ButMenu.lang == 2) 
+						} else if (Inventory.lang == 2) 
 						{
 							GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Well, at least it has water. Looks cloudy. It's not the best idea to drink it.", SendMessageOptions.DontRequireReceiver);
-						} else if (ButMenu.lang == 3) 
+						} else if (Inventory.lang == 3) 
 						{
 							GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Eh bien, au moins il y'a de l'eau. Elle est trouble. En boire n'est pas la meilleure chose à faire.", SendMessageOptions.DontRequireReceiver);
-						} else if (ButMenu.lang == 4) 
+						} else if (Inventory.lang == 4) 
 						{
 							GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Das Wasser ist da, aber es ist dunkeln Farbe. Ich glaube nicht, es lohnt sich, es zu trinken.", SendMessageOptions.DontRequireReceiver);
 						}
@@ -64,30 +64,30 @@ public class butBathroomTouch : MonoBehaviour {
 				ButMenu.GameProgress = 14;
 				GameObject.Find("vodaSoda").GetComponent<AudioSource>().Play();
 
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Теперь сода стала вязкой — отличное чистящее средство.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Soda is viscous now. A good cleaning material.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Le bicarbonate de soude est visqueux maintenant. Un bon nettoyant.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Jetzt viskos Soda werden — ein hervorragendes Reinigungsmittel.", SendMessageOptions.DontRequireReceiver);
 				}
 			} else if (inven.invObjName == "SodaWet" && ButBathroom.water == 1) {
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Сода достаточно вязкая, не стоит добавлять больше воды.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Soda is viscous enough, no need to add more water.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Le soda est assez visqueux, pas besoin d'ajouter plus d'eau.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Soda ist ausreichend viskos. Keine Notwendigkeit, mehr Wasser hinzufügen.", SendMessageOptions.DontRequireReceiver);
 				}
@@ -100,16 +100,16 @@ public class butBathroomTouch : MonoBehaviour {
 				{
 					
 					GameObject.Find("waterfall").GetComponent<AudioSource>().Play();
-					if (ButMenu.lang == 1) 
+					if (Inventory.lang == 1) 
 					{
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Несмотря на запущенность этого дома, вода в нем по-прежнему есть.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 2) 
+					} else if (Inventory.lang == 2) 
 					{
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Well, at least it has running water. Works fine.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 3) 
+					} else if (Inventory.lang == 3) 
 					{
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Bon, au moins, il y a de l'eau. Ça marche bien.", SendMessageOptions.DontRequireReceiver);
-					} else if (ButMenu.lang == 4) 
+					} else if (Inventory.lang == 4) 
 					{
 						GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Trotz die Verwahrlosung des Hauses, ist das Wasser immer noch da.", SendMessageOptions.DontRequireReceiver);
 					}
@@ -143,30 +143,30 @@ public class butBathroomTouch : MonoBehaviour {
 				ButMenu.GameProgress = 14;
 				GameObject.Find("vodaSoda").GetComponent<AudioSource>().Play();
 
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Не лучший способ размочить соду, но сгодится.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Not the best way to soak soda, but will do.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Ce n'est pas le meilleur moyen de tremper le soda, mais ça fera l'affaire.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Nicht der beste Weg, um Soda zu tränken, aber wird es tun.", SendMessageOptions.DontRequireReceiver);
 				}
 			} else if (inven.invObjName == "SodaWet") {
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Сода достаточно вязкая, не стоит добавлять больше воды.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Soda is viscous enough, no need to add more water.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Le soda est assez visqueux, pas besoin d'ajouter plus d'eau.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Soda ist ausreichend viskos. Keine Notwendigkeit, mehr Wasser hinzufügen.", SendMessageOptions.DontRequireReceiver);
 				}
@@ -218,16 +218,16 @@ public class butBathroomTouch : MonoBehaviour {
 				Analytics.CustomEvent("HitScalpelHead");
 				GetComponent<Animation>().Play("hitHead");
 				GameObject.Find("hitHead").GetComponent<AudioSource>().Play();
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вы втыкаете скальпель в сгнившую голову, ничего не происходит. Для чего вы сделали это? Похоже вы начинаете терять рассудок.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "You cut the head with a scalpel. Why have you done that? Looks like you're going crazy.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Tu coupes la tête avec un scalpel. Pourquoi est-ce que tu as fait ça ? On dirait que tu deviens fou.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Sie verstopfen Skalpell im morsch Kopf — es passiert nichts. Warum hast du das getan? Es sieht aus wie Sie Urteilskraft verlieren.", SendMessageOptions.DontRequireReceiver);
 				}
@@ -284,16 +284,16 @@ public class butBathroomTouch : MonoBehaviour {
 			if (takeSoda) 
 			{
 				takeSoda = false;
-				if (ButMenu.lang == 1) 
+				if (Inventory.lang == 1) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Вы взяли из шкафчика пакет пищевой соды, ядреная штука.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 2) 
+				} else if (Inventory.lang == 2) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "You pick up baking soda.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 3) 
+				} else if (Inventory.lang == 3) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Tu récupères du bicarbonate de soude.", SendMessageOptions.DontRequireReceiver);
-				} else if (ButMenu.lang == 4) 
+				} else if (Inventory.lang == 4) 
 				{
 					GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Sie nahm aus dem Schrank ein Paket von Backpulver, kräftig Sache.", SendMessageOptions.DontRequireReceiver);
 				}
@@ -327,14 +327,14 @@ public class butBathroomTouch : MonoBehaviour {
 	}
 
 	void textHead() {
-		if (ButMenu.lang == 1) {
+		if (Inventory.lang == 1) {
 			GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "О черт! В ванной лежит полуразложившаяся голова. Что происходит в этом доме?!", SendMessageOptions.DontRequireReceiver);
-		} else if (ButMenu.lang == 2) {
+		} else if (Inventory.lang == 2) {
 			GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Damn it! There's a rotten head in the tub! What the hell?!", SendMessageOptions.DontRequireReceiver);
 		}
-        else if (ButMenu.lang == 3) {
+        else if (Inventory.lang == 3) {
             GameObject.Find("ContrlPanel").BroadcastMessage("changeText", "Bon sang ! Il y a une foutue tête dans la baignoire ! Et merde?!", SendMessageOptions.DontRequireReceiver);
-        } else if (ButMenu.lang == 4) {
+        } else if (Inventory.lang == 4) {
 			GameObject.Find ("ContrlPanel").BroadcastMessage ("changeText", "Oh, Scheiße! Das Bad ist halb morsch Kopf. Was passiert in diesem Haus?", SendMessageOptions.DontRequireReceiver);
 		}
 	}

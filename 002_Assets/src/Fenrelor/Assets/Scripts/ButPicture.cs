@@ -6,6 +6,8 @@ using UnityEngine.SceneManagement;
 
 public class ButPicture : MonoBehaviour 
 {
+	public static int openPicture, screamerPicture, takeFlashLight;
+	public static string handsome;
 	public GUISkin Woods_gui;
 	private GameObject mainDark;
 	private AudioSource mainDarkAud;

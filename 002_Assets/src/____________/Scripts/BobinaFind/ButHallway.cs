@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ButHallway : MonoBehaviour {
+	public static int manRun, open201, open202, openBathroom, openDinner, openHore, openJanitor, openWoods, takeSvabr;
 	public GUISkin Woods_gui;
 	
 	public static bool opendoorHallway;

@@ -3,6 +3,7 @@ using System.Collections;
 
 public class ButJanitor : MonoBehaviour 
 {
+	public static int openLock1, openLock2, openLock3, revolver, shkatCode1, shkatCode2, shkatCode3, shkatCode4;
 	public GUISkin Woods_gui;
 	
 	void Start ()

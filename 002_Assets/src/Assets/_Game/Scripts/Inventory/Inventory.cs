@@ -4,6 +4,8 @@ using UnityEngine;
 
 public class Inventory : MonoBehaviour
 {
+    public static int InvetoryObjNum, keyHealthNum;
+    public static bool flashLightOn;
     public int slotsX;
     public int slotsY;
     public static bool showInventory;
@@ -517,7 +519,7 @@ public class Inventory : MonoBehaviour
             if (GUI.Button(slot6, string.Empty, GUIStyle.none))
             {
                 BlackIn.blackin = true;
-                Diary.diaryOpen = true;
+                ButDiary.openDiary = true;
                 StartCoroutine("DiaryOpen");
                 showInventory = !showInventory;
                 levelnumber = Application.loadedLevel;

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class WellScreamer : MonoBehaviour {
+	public static bool drownMan;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ButPaused : MonoBehaviour {
+	public static bool CreateLoad;
+}

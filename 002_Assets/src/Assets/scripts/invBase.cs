@@ -1,0 +1,4 @@
+public class invBase {
+	public string invObjName;
+	public int invObjNum;
+}

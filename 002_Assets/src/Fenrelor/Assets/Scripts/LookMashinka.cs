@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LookMashinka : MonoBehaviour {
+	public static bool keyHandsome;
+	public static bool keyKonami;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UnderBed : MonoBehaviour {
+	public static bool darkroom;
+	public static bool flashDel;
+	public static bool flashText;
+}

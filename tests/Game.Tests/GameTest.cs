@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts from a fresh world: no objects, no saved keys, every static of the game at its initial value.
+public abstract class GameTest
+{
+	static GameTest()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), "game-tests-prefs-" + Environment.ProcessId + ".txt"));
+	}
+
+	protected GameTest()
+	{
+		Host.Echo = false;
+		Host.Reset();
+		Host.ClearPrefs();
+		foreach (Type type in typeof(ButMenu).Assembly.GetTypes())
+		{
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!field.IsLiteral && !field.IsInitOnly)
+					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+			}
+			if (type.TypeInitializer != null && !type.IsGenericTypeDefinition)
+				type.TypeInitializer.Invoke(null, null);
+		}
+	}
+
+	// Places the given scripts on a new object, as a scene would hold them.
+	protected static GameObject Place(string name, params Type[] scripts)
+	{
+		return Host.Place(name, null, scripts);
+	}
+
+	protected static bool Shown(string text)
+	{
+		return Host.Log.Exists(line => line.Contains(text));
+	}
+}
