@@ -28,8 +28,9 @@ namespace UnityEngine
 			if (!string.IsNullOrEmpty(image.name)) drawn.Add(image.name);
 			// A texture drawn again in the same place with GUI.color faded to 0 or 1 (a screen fade) is shown.
 			string label = string.IsNullOrEmpty(image.name) ? $"GUI texture (blank {position.width}x{position.height})" : $"GUI texture \"{image.name}\"";
-			if (alphas.TryGetValue(label + position, out float before)) World.ShowAlpha(label, before, color.a);
-			alphas[label + position] = color.a;
+			string place = $"{label} {position.x},{position.y},{position.width},{position.height}";
+			if (alphas.TryGetValue(place, out float before)) World.ShowAlpha(label, before, color.a);
+			alphas[place] = color.a;
 		}
 
 		public static bool Button(Rect position, string text) => Button(position, text, null);

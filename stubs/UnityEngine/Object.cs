@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		public static bool operator !=(Object x, Object y) => !(x == y);
 
-		public override bool Equals(object other) => other is Object o ? this == o : other is null && destroyed;
+		public override bool Equals(object other) => ReferenceEquals(this, other) || other is null && destroyed;
 
 		public override int GetHashCode() => base.GetHashCode();
 
@@ -147,7 +147,8 @@ namespace UnityEngine
 		{
 			if (on == value) return;
 			on = value;
-			if (World.IsEngine(GetType())) World.Show($"{Label}: {(value ? "enabled" : "disabled")}");
+			bool seen = this is Renderer || this is Collider || this is Collider2D || this is EventSystems.UIBehaviour;
+			if (seen && World.IsEngine(GetType())) World.Show($"{Label}: {(value ? "enabled" : "disabled")}");
 		}
 	}
 

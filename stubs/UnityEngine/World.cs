@@ -180,7 +180,7 @@ namespace UnityEngine
 			int count = 0;
 			foreach (Component c in go.components.ToArray())
 			{
-				if (!IsScript(c) || c.destroyed || !c.on) continue;
+				if (!IsScript(c) || c.destroyed) continue;
 				MethodInfo m = FindMethod(c.GetType(), name, hasArg);
 				if (m == null) continue;
 				count++;
@@ -246,12 +246,8 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine(MonoBehaviour s, string name, object arg, bool hasArg)
 		{
 			MethodInfo m = FindMethod(s.GetType(), name, hasArg);
-			if (m == null)
-			{
-				Show($"error {s.GetType().Name}.StartCoroutine: no method \"{name}\"");
-				return null;
-			}
-			return Call(s, m, arg) as Coroutine ?? new Coroutine { owner = s, name = name, done = true };
+			if (m == null) Show($"error {s.GetType().Name}.StartCoroutine: no method \"{name}\"");
+			return (m == null ? null : Call(s, m, arg) as Coroutine) ?? new Coroutine { owner = s, name = name, done = true };
 		}
 
 		internal static Coroutine Run(MonoBehaviour owner, string name, IEnumerator routine)
