@@ -28,7 +28,7 @@ namespace UnityEngine
 			if (!string.IsNullOrEmpty(image.name)) drawn.Add(image.name);
 			// A texture drawn again in the same place with GUI.color faded to 0 or 1 (a screen fade) is shown.
 			string label = string.IsNullOrEmpty(image.name) ? $"GUI texture (blank {position.width}x{position.height})" : $"GUI texture \"{image.name}\"";
-			string place = $"{label} {position.x},{position.y},{position.width},{position.height}";
+			string place = $"{label} {position.x},{position.y},{position.width},{position.height} #{System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(image)}";
 			if (alphas.TryGetValue(place, out float before)) World.ShowAlpha(label, before, color.a);
 			alphas[place] = color.a;
 		}

@@ -3,6 +3,7 @@
 // Player and the tests.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -49,7 +50,10 @@ namespace UnityEngine
 		{
 			GameObject go = GameObject.Find(objectName);
 			Input.clicked = go;
-			World.Frame(() => World.Send(go, "OnMouseDown", null, false, SendMessageOptions.DontRequireReceiver, false));
+			// OnMouseDown needs a collider that is hit: none on the object stands for the scene's own, all disabled means none.
+			var colliders = go.components.Where(c => c is Collider || c is Collider2D).ToList();
+			bool hit = colliders.Count == 0 || colliders.Any(c => c is Collider k ? k.enabled : ((Collider2D)c).enabled);
+			World.Frame(() => { if (hit) World.Send(go, "OnMouseDown", null, false, SendMessageOptions.DontRequireReceiver, false); });
 		}
 
 		public static void Key(KeyCode key)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Xunit;
 
@@ -27,7 +28,14 @@ public abstract class GameTest
 					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
 			}
 			if (type.TypeInitializer != null && !type.IsGenericTypeDefinition)
-				type.TypeInitializer.Invoke(null, null);
+			{
+				// The runtime runs a static initializer once: call its code again for the field initial values.
+				var init = new DynamicMethod("init", null, Type.EmptyTypes, type.Module, true);
+				ILGenerator il = init.GetILGenerator();
+				il.Emit(OpCodes.Call, type.TypeInitializer);
+				il.Emit(OpCodes.Ret);
+				((Action)init.CreateDelegate(typeof(Action)))();
+			}
 		}
 	}
 

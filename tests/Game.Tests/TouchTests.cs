@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The other version's touch handlers: a click with no item picked, their inventory (inven) and the text panel (controls).
+public class TouchTests : GameTest
+{
+	static void Scene(string scene, Type handler, params string[] objects)
+	{
+		Inventory.lang = 2;
+		Host.SetScene(scene);
+		Place("ContrlPanel", typeof(controls));
+		Host.Place("Inv", "inv", typeof(inven));
+		foreach (string name in objects)
+			Place(name, handler);
+		Host.Frame();
+	}
+
+	static string Panel => GameObject.Find("Text").GetComponent<Text>().text;
+
+	static string Items => string.Join(",", inven.invList.Select(item => item.invObjName + item.invObjNum));
+
+	// A part the scene holds hidden until the handler shows it.
+	static SpriteRenderer Hidden(string name)
+	{
+		SpriteRenderer sprite = GameObject.Find(name).GetComponent<SpriteRenderer>();
+		sprite.enabled = false;
+		return sprite;
+	}
+
+	[Fact]
+	public void ManTouchDollGoesIntoInvenAndItsTextShows()
+	{
+		Scene("Scane5", typeof(manTouch), "Doll");
+		Host.Click("Doll");
+		Assert.Equal("Doll0", Items);
+		Assert.Equal(2, ButMan.dollTake);
+		Assert.Equal("You pick up a mutilated doll. What kind of man would a kid doing such things to toys grow up into?", Panel);
+	}
+
+	[Fact]
+	public void BabyTouchCrucifixInThePramIsTaken()
+	{
+		Scene("Scane3", typeof(babyTouch), "Curf");
+		Host.Click("Curf");
+		Assert.Equal("Crest0", Items);
+		Assert.Equal(2, ButMenu.GameProgress);
+		Assert.True(Shown("Animation \"pram\": play takeCurf"));
+	}
+
+	[Fact]
+	public void WellTouchLooksIntoTheWellAndHidesTheMenu()
+	{
+		Scene("Scane6", typeof(wellTouch), "well");
+		SpriteRenderer well = Hidden("well");
+		Host.Click("well");
+		Assert.True(well.enabled);
+		Assert.False(GameObject.Find("MenuBut").GetComponent<Image>().enabled);
+	}
+
+	[Fact]
+	public void OutHouseTouchDoorIsBoardedUp()
+	{
+		Scene("Scane8", typeof(outHouseTouch), "Door");
+		Host.Click("Door");
+		Assert.Equal("You're trying to open the door, but it's tightly boarded up. There's no way you could enter here.", Panel);
+	}
+
+	[Fact]
+	public void RightHouseTouchRopeIsTaken()
+	{
+		Scene("Scane9", typeof(rightHouseTouch), "AnchorHang");
+		Host.Click("AnchorHang");
+		Assert.Equal("Hang0", Items);
+		Assert.Equal(1, ButRightHouse.hangHookTake);
+		Assert.StartsWith("You grab the rope", Panel);
+	}
+
+	[Fact]
+	public void ChemTouchOpensTheSuitcaseCloseUp()
+	{
+		Scene("Scane4", typeof(chemTouch), "close_chem");
+		SpriteRenderer suitcase = Hidden("chemodanBig");
+		Host.Click("close_chem");
+		Assert.True(suitcase.enabled);
+		Assert.True(GameObject.Find("lockLeftCol").GetComponent<BoxCollider2D>().enabled);
+	}
+
+	[Fact]
+	public void ButHallTouchBibleShowsTheBigBible()
+	{
+		Scene("Scane12", typeof(butHallTouch), "bible");
+		SpriteRenderer bigBible = Hidden("bigBible1");
+		Host.Click("bible");
+		Assert.True(bigBible.enabled);
+		Assert.False(GameObject.Find("bible").GetComponent<BoxCollider2D>().enabled);
+	}
+
+	[Fact]
+	public void ButHallwayTouchRoom202IsLocked()
+	{
+		Scene("Scane13", typeof(butHallwayTouch), "Open202");
+		Host.Click("Open202");
+		Assert.Equal(1, ButHallway.open202);
+		Assert.Equal("Looks like the door is locked.", Panel);
+	}
+
+	[Fact]
+	public void But201TouchTapeIsTaken()
+	{
+		Scene("Scane15", typeof(But201Touch), "bobina");
+		Host.Click("bobina");
+		Assert.Equal("Bobina10", Items);
+		Assert.Equal(1, ButBobina.bobina1);
+		Assert.Equal("You pick up an old tape. Looks like it was recorded right here.", Panel);
+	}
+
+	[Fact]
+	public void ButBathroomTouchTapIsTurnedOn()
+	{
+		Scene("Scane14", typeof(butBathroomTouch), "Water");
+		Host.Click("Water");
+		Assert.Equal(1, ButBathroom.water);
+		Assert.True(Shown("AudioSource \"waterLoop\": play"));
+		Assert.StartsWith("Well, at least it has water.", Panel);
+	}
+
+	[Fact]
+	public void ButDinnerTouchTelescopeIsBroken()
+	{
+		Scene("Scane16", typeof(butDinnerTouch), "telescop");
+		Host.Click("telescop");
+		Assert.Equal("You see an old telescope. The lens is broken. It's of no use.", Panel);
+	}
+
+	[Fact]
+	public void ButPictureTouchFlashlightIsTaken()
+	{
+		Scene("Scane17", typeof(butPictureTouch), "flashlight");
+		Host.Click("flashlight");
+		Assert.Equal("FlashLight0", Items);
+		Assert.Equal(1, ButPicture.takeFlashLight);
+	}
+
+	[Fact]
+	public void ButJanitorTouchPosterIsLookedAt()
+	{
+		Scene("Scane18", typeof(butJanitorTouch), "picture");
+		Host.Click("picture");
+		Assert.Equal("A picture of a naked woman on some kind of a beast. She is attractive.", Panel);
+	}
+
+	[Fact]
+	public void ButMsWoodsTouchBulletLoadsTheGun()
+	{
+		Scene("Scane19", typeof(butMsWoodsTouch), "love2");
+		Host.Click("love2");
+		Assert.Equal(1, ButHall.revolverArmed);
+		Assert.Equal(1, ButMsWoods.bullet);
+		Assert.Equal("You load the gun and spin the barrel. You feel more safe now.", Panel);
+	}
+
+	[Fact]
+	public void ButAtticTouchAxeIsTaken()
+	{
+		Scene("Scane20", typeof(butAtticTouch), "axe");
+		Host.Click("axe");
+		Assert.Equal("Axe0", Items);
+		Assert.Equal(1, ButAttic.takeAxe);
+	}
+
+	[Fact]
+	public void ButWoodsTouchAnswersOnlyTheRevolverAndEndTextTellsTheWakeUp()
+	{
+		Scene("Scane21", typeof(butWoodsTouch), "wood2");
+		Host.Click("wood2");
+		Assert.True(GameObject.Find("wood2").GetComponent<BoxCollider2D>().enabled);
+
+		inven.invObjName = "Revolver";
+		Host.Click("wood2");
+		Assert.False(GameObject.Find("wood2").GetComponent<BoxCollider2D>().enabled);
+		Assert.True(Shown("AudioSource \"revoEmpty\": play"));
+
+		Place("Car", typeof(endText));
+		Host.Call("Car", "textWakeUp", null);
+		Assert.StartsWith("You're awake.", GameObject.Find("textCar").GetComponent<Text>().text);
+	}
+
+	[Fact]
+	public void ButWoodsTextTellsTheShotAtWoods()
+	{
+		Scene("Scane21", typeof(butWoodsText), "Texts");
+		Host.Call("Texts", "textWoods", null);
+		Assert.Equal("You shoot Mr.Woods as he utters a demonic cry. You feel the floor shaking.", GameObject.Find("finalText").GetComponent<Text>().text);
+	}
+
+	[Fact]
+	public void AddItemAndDelItemKeepAListOfAtMostSix()
+	{
+		Scene("Scane3", typeof(babyTouch), "putPram");
+		Place("bobina", typeof(But201Touch));
+		foreach (string name in new[] { "Doll", "Crest", "Hang", "Soda", "Axe" })
+			Host.Call("Inv", "AddItem", name);
+		inven.invObjName = "Crest";
+		Host.Click("putPram");
+		Assert.Equal("Doll0,Hang1,Soda2,Axe3", Items);
+		Assert.Null(inven.invObjName);
+
+		GameObject.FindWithTag("inv").BroadcastMessage("DelItem", new object[] { "Doll", "1" }, SendMessageOptions.DontRequireReceiver);
+		foreach (string name in new[] { "Scalpel", "Svabr", "KeyHore" })
+			Host.Call("Inv", "AddItem", name);
+		Assert.Equal("Doll0,Hang1,Soda2,Axe3,Scalpel4,Svabr5", Items);
+
+		Host.Click("bobina");
+		Assert.Equal(6, inven.invList.Count);
+		Assert.True(Shown("AudioSource \"invFull\": play"));
+	}
+}
