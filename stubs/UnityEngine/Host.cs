@@ -75,8 +75,10 @@ namespace UnityEngine
 			UI.Button button = GameObject.Find(objectName).GetComponent<UI.Button>();
 			World.Frame(() =>
 			{
-				if (button.onClick.calls.Count == 0) World.Show($"{button.Label}: no listener");
-				button.onClick.Invoke();
+				// A disabled button takes no press.
+				if (!button.enabled) World.Show($"{button.Label}: disabled");
+				else if (button.onClick.calls.Count == 0) World.Show($"{button.Label}: no listener");
+				else button.onClick.Invoke();
 			});
 		}
 

@@ -29,4 +29,39 @@ public class MainMenuTests : GameTest
 		Assert.True(Inventory.mainmenu);
 		Assert.Equal(1, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void ContinueWithoutASavePlaysTheNoSoundAndStays()
+	{
+		StartMenu();
+		Assert.Equal("engcontMain2", GameObject.Find("ContinBut").GetComponent<Image>().sprite.name);
+
+		Host.Call("Canvas", "ContBut", null);
+		Host.Wait(1);
+		Assert.True(Shown("AudioSource \"No\": play"));
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void ContinueAfterTheProgramEndedLoadsTheSavedLevelAndState()
+	{
+		Host.SetScene("Scane5");
+		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+		Place("Saver", typeof(Save));
+		crestHit.crestInventory = true;
+		Host.Key(KeyCode.R);
+
+		// The program ends: the next one starts with nothing but the saved keys.
+		Host.Reset();
+		Host.ReloadPrefs();
+		crestHit.crestInventory = ButPaused.CreateLoad = false;
+		Inventory.lang = 0;
+		StartMenu();
+		Assert.Equal("engcontMain1", GameObject.Find("ContinBut").GetComponent<Image>().sprite.name);
+
+		Host.Call("Canvas", "ContBut", null);
+		Host.Wait(1);
+		Assert.Equal(5, Application.loadedLevel);
+		Assert.True(crestHit.crestInventory);
+	}
 }

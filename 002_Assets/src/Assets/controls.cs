@@ -644,6 +644,7 @@ public class controls : MonoBehaviour {
 	}
 
 	public void savePosition () {
+		ButPaused.CreateLoad = true;
 		PlayerPrefs.SetInt ("adsNum", ButMenu.adsNum);
 
 		PlayerPrefs.SetString ("flashLightOn", Inventory.flashLightOn.ToString().ToLower());

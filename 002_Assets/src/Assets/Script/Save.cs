@@ -27,6 +27,7 @@ public class Save : MonoBehaviour {
 
 	public void savePosition() {
 
+		ButPaused.CreateLoad = true;
 		PlayerPrefs.SetString("bulletDel" , LookHore.bulletDel.ToString().ToLower());
 		PlayerPrefs.SetString("keyKonami" , LookMashinka.keyKonami.ToString().ToLower ());
 		PlayerPrefs.SetInt("wellintext" , TextWellIn.wellintext);
@@ -34,6 +35,7 @@ public class Save : MonoBehaviour {
 		PlayerPrefs.SetString("levertriger" , ShowJanitor.levertriger.ToString().ToLower());
 		PlayerPrefs.SetInt("womenText" , TextMsWoods.womenText);
 		PlayerPrefs.SetString("CreateLoad" , ButPaused.CreateLoad.ToString().ToLower());
+		PlayerPrefs.SetInt("lang" , Inventory.lang);
 		PlayerPrefs.SetInt("WoodsText" , TextWoods.WoodsText);
 		PlayerPrefs.SetInt("keyWoodsNum" , Inventory.keyWoodsNum);
 		PlayerPrefs.SetString("takeListHore" , LookHore.takeListHore.ToString().ToLower());

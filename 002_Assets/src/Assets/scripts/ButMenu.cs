@@ -566,7 +566,7 @@ public class ButMenu : MonoBehaviour
 		PlayerPrefs.SetString ("openPicMan2", Phone.openPicMan.ToString().ToLower());
 		PlayerPrefs.SetInt ("bobinaKol2", Inventory.bobinaKol);
 		PlayerPrefs.SetString ("HealthOpened2", KeyHealth.HealthOpened.ToString().ToLower());
-		PlayerPrefs.SetString ("righ2t", ButHall.right.ToString().ToLower());
+		PlayerPrefs.SetString ("right2", ButHall.right.ToString().ToLower());
 		PlayerPrefs.SetString ("left2", ButHall.left.ToString().ToLower());
 		PlayerPrefs.SetString ("cartdown2", cartinaPush.cartdown.ToString().ToLower());
 		PlayerPrefs.SetString ("ManOpen2", PushStomat.ManOpen.ToString().ToLower());

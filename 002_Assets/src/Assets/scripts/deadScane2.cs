@@ -213,7 +213,7 @@ public class deadScane2 : MonoBehaviour
 		DarkScreamer.screamerDarkStart = PlayerPrefs.GetString("screamerDarkStart2") == "true";
 		UnderBed.darkroom = PlayerPrefs.GetString("darkroom2") == "true";
 		DarkScreamer.darkText = PlayerPrefs.GetInt("darkText2");
-		Phone.openPicMan = PlayerPrefs.GetString("openPicMan") == "true";
+		Phone.openPicMan = PlayerPrefs.GetString("openPicMan2") == "true";
 		KeyHealth.HealthOpened = PlayerPrefs.GetString("HealthOpened2") == "true";
 		ButHall.right = PlayerPrefs.GetString("right2") == "true";
 		ButHall.left = PlayerPrefs.GetString("left2") == "true";

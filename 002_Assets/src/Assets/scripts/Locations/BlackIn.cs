@@ -23,6 +23,10 @@ public class BlackIn : MonoBehaviour
 	
 	}
 
+	void Black () { blackin = true; }
+
+	void BlackLong () { blackinlong = true; }
+
 	void Update () {
 		fadeColor.a = fadeBalance;
 		
