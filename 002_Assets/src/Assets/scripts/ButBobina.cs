@@ -41,6 +41,10 @@ public class ButBobina : MonoBehaviour
 			
 			if ( Inventory.lang == 2 && GUI.Button(Inventory.rightbut, "Go back"))
 			{
+				if ( Inventory.bobinaKol > 1 )
+				{
+					ShowDoll.hidedoll = true;
+				}
 				BlackIn.blackin = true;
 				AudioSource audio = GetComponent<AudioSource>();
 				audio.Play();

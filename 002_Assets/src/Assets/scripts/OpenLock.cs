@@ -40,6 +40,7 @@ public class OpenLock : MonoBehaviour
 		{
 			RightTran.eulerAngles = new Vector3( 0, 0, 0 );
 			openLock = 0;
+			lockTrue = 0;
 		}
 
 		if ( openLock == 4 && !lockOpen )
