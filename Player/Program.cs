@@ -49,6 +49,7 @@ static class Program
 			case "gui": Host.Gui(value); break;
 			case "ui": Host.Ui(value); break;
 			case "call": Call(value, token); break;
+			case "hide": Hide(value, token); break;
 			case "key":
 				if (Enum.TryParse(value, true, out KeyCode k)) Host.Key(k); else Bad(token);
 				break;
@@ -72,12 +73,23 @@ static class Program
 		else Host.Call(target.Substring(0, dot), target.Substring(dot + 1), colon < 0 ? null : value.Substring(colon + 1));
 	}
 
+	// <object>.<Component>: a part that the scene holds switched off (scenes are not here).
+	static void Hide(string value, string token)
+	{
+		int dot = value.LastIndexOf('.');
+		Component part = dot <= 0 ? null : GameObject.Find(value.Substring(0, dot)).GetComponent(value.Substring(dot + 1));
+		if (part is Behaviour b) b.enabled = false;
+		else if (part is Renderer r) r.enabled = false;
+		else if (part is Collider c) c.enabled = false;
+		else Bad(token);
+	}
+
 	// <object>[#<tag>]=<Script>[+<Script>...]
 	static void Place(string target, string scripts)
 	{
 		string[] nameTag = target.Split('#', 2);
 		var types = new List<Type>();
-		foreach (string name in scripts.Split('+'))
+		foreach (string name in scripts.Split('+', StringSplitOptions.RemoveEmptyEntries))
 		{
 			Type t = typeof(ButMenu).Assembly.GetType(name.Trim());
 			if (t != null && typeof(MonoBehaviour).IsAssignableFrom(t)) types.Add(t);

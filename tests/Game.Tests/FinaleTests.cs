@@ -9,7 +9,7 @@ public class FinaleTests : GameTest
 	static void Scene(string scene, params System.Type[] scripts)
 	{
 		Host.SetScene(scene);
-		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+		PlaceInventory();
 		Place("Script", scripts);
 		Host.Frame();
 	}
@@ -22,8 +22,6 @@ public class FinaleTests : GameTest
 		Inventory.gunInv = gun;
 		Inventory.gunNum = gun ? 2 : 0;
 	}
-
-	static string TextOf(string name) => GameObject.Find(name).GetComponent<Text>().text;
 
 	[Fact]
 	public void Room203TextsFollowTheWomanAndTheGun()

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -49,4 +50,24 @@ public abstract class GameTest
 	{
 		return Host.Log.Exists(line => line.Contains(text));
 	}
+
+	// The bag and its item list, kept from the main menu on.
+	protected static void PlaceInventory()
+	{
+		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+	}
+
+	// Opens the bag and picks (or puts back) an item.
+	protected static void Pick(string item)
+	{
+		Inventory.showInventory = true;
+		Host.Gui(item);
+	}
+
+	protected static bool Drawn(string text) => Host.Drawn.Contains(text);
+
+	// A part the scene holds hidden until a script shows it.
+	protected static void Hide(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled = false;
+
+	protected static string TextOf(string name) => GameObject.Find(name).GetComponent<Text>().text;
 }

@@ -8,22 +8,10 @@ public class HouseTests : GameTest
 	static void House(string scene, params System.Type[] cameraScripts)
 	{
 		Host.SetScene(scene);
-		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+		PlaceInventory();
 		Inventory.mainmenu = true;
 		Host.Place("Main Camera", "MainCamera", cameraScripts);
 	}
-
-	// Opens the bag and picks (or puts back) an item.
-	static void Pick(string item)
-	{
-		Inventory.showInventory = true;
-		Host.Gui(item);
-	}
-
-	static bool Drawn(string text) => Host.Drawn.Contains(text);
-
-	// A part the scene holds hidden until a script shows it.
-	static void Hide(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled = false;
 
 	[Fact]
 	public void HallLookRightFigureRunsUpDiaryPageBibleBulletThenUpstairs()

@@ -7,7 +7,7 @@ public class MainMenuTests : GameTest
 	static void StartMenu()
 	{
 		Host.SetScene("MainScreen");
-		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+		PlaceInventory();
 		Place("Canvas", typeof(ButMenu));
 		Place("Fon", typeof(BlackIn));
 		Host.Frame();
@@ -46,7 +46,7 @@ public class MainMenuTests : GameTest
 	public void ContinueAfterTheProgramEndedLoadsTheSavedLevelAndState()
 	{
 		Host.SetScene("Scane5");
-		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
+		PlaceInventory();
 		Place("Saver", typeof(Save));
 		crestHit.crestInventory = true;
 		Host.Key(KeyCode.R);

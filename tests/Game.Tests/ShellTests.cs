@@ -6,16 +6,9 @@ using Xunit;
 // the death screen and the diary (J2-J8).
 public class ShellTests : GameTest
 {
-	static void PlaceInventory()
-	{
-		Host.Place("Inventory", "Item Database", typeof(ItemDatabase), typeof(Inventory));
-	}
-
 	static bool On(string name) => GameObject.Find(name).GetComponent<Image>().enabled;
 
 	static string Sprite(string name) => GameObject.Find(name).GetComponent<Image>().sprite.name;
-
-	static string PanelText => GameObject.Find("Text").GetComponent<Text>().text;
 
 	// J2
 	[Fact]
@@ -122,7 +115,7 @@ public class ShellTests : GameTest
 		Place("ContrlPanel", typeof(controls));
 		Inventory.lang = 1;
 		Host.Call("ContrlPanel", "changeText", "Дом");
-		Assert.Equal("Дом", PanelText);
+		Assert.Equal("Дом", TextOf("Text"));
 		Assert.Equal(Screen.width / 58, GameObject.Find("Text").GetComponent<Text>().fontSize);
 		Inventory.lang = 2;
 		Host.Call("ContrlPanel", "changeText", "The house");
@@ -146,17 +139,17 @@ public class ShellTests : GameTest
 		Place("ContrlPanel", typeof(controls));
 		Host.Call("ContrlPanel", "pushBut3", "Scane14");
 		Assert.True(Shown("AudioSource \"closeDoorLeft\": play"));
-		Assert.Equal("Looks like the door is locked.", PanelText);
+		Assert.Equal("Looks like the door is locked.", TextOf("Text"));
 
 		Host.SetScene("Scane7");
 		Host.Call("ContrlPanel", "pushBut3", "Scane8");
 		Assert.False(On("Button3"));
 		Host.Call("ContrlPanel", "pushBut4", "Scane5");
-		Assert.Equal("You’re trying to run, but some invisible force is holding you.", PanelText);
+		Assert.Equal("You’re trying to run, but some invisible force is holding you.", TextOf("Text"));
 
 		Host.SetScene("Scane6");
 		Host.Call("ContrlPanel", "pushBut3", "");
-		Assert.StartsWith("You're trying to reach the key", PanelText);
+		Assert.StartsWith("You're trying to reach the key", TextOf("Text"));
 		Host.Call("ContrlPanel", "pushBut3", "");
 		Assert.False(On("TextPanel") || On("Button4"));
 		Host.Call("ContrlPanel", "pushBut4", "Scane5");

@@ -19,8 +19,6 @@ public class TouchTests : GameTest
 		Host.Frame();
 	}
 
-	static string Panel => GameObject.Find("Text").GetComponent<Text>().text;
-
 	static string Items => string.Join(",", inven.invList.Select(item => item.invObjName + item.invObjNum));
 
 	// A part the scene holds hidden until the handler shows it.
@@ -38,7 +36,7 @@ public class TouchTests : GameTest
 		Host.Click("Doll");
 		Assert.Equal("Doll0", Items);
 		Assert.Equal(2, ButMan.dollTake);
-		Assert.Equal("You pick up a mutilated doll. What kind of man would a kid doing such things to toys grow up into?", Panel);
+		Assert.Equal("You pick up a mutilated doll. What kind of man would a kid doing such things to toys grow up into?", TextOf("Text"));
 	}
 
 	[Fact]
@@ -66,7 +64,7 @@ public class TouchTests : GameTest
 	{
 		Scene("Scane8", typeof(outHouseTouch), "Door");
 		Host.Click("Door");
-		Assert.Equal("You're trying to open the door, but it's tightly boarded up. There's no way you could enter here.", Panel);
+		Assert.Equal("You're trying to open the door, but it's tightly boarded up. There's no way you could enter here.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -76,7 +74,7 @@ public class TouchTests : GameTest
 		Host.Click("AnchorHang");
 		Assert.Equal("Hang0", Items);
 		Assert.Equal(1, ButRightHouse.hangHookTake);
-		Assert.StartsWith("You grab the rope", Panel);
+		Assert.StartsWith("You grab the rope", TextOf("Text"));
 	}
 
 	[Fact]
@@ -105,7 +103,7 @@ public class TouchTests : GameTest
 		Scene("Scane13", typeof(butHallwayTouch), "Open202");
 		Host.Click("Open202");
 		Assert.Equal(1, ButHallway.open202);
-		Assert.Equal("Looks like the door is locked.", Panel);
+		Assert.Equal("Looks like the door is locked.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -115,7 +113,7 @@ public class TouchTests : GameTest
 		Host.Click("bobina");
 		Assert.Equal("Bobina10", Items);
 		Assert.Equal(1, ButBobina.bobina1);
-		Assert.Equal("You pick up an old tape. Looks like it was recorded right here.", Panel);
+		Assert.Equal("You pick up an old tape. Looks like it was recorded right here.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -125,7 +123,7 @@ public class TouchTests : GameTest
 		Host.Click("Water");
 		Assert.Equal(1, ButBathroom.water);
 		Assert.True(Shown("AudioSource \"waterLoop\": play"));
-		Assert.StartsWith("Well, at least it has water.", Panel);
+		Assert.StartsWith("Well, at least it has water.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -133,7 +131,7 @@ public class TouchTests : GameTest
 	{
 		Scene("Scane16", typeof(butDinnerTouch), "telescop");
 		Host.Click("telescop");
-		Assert.Equal("You see an old telescope. The lens is broken. It's of no use.", Panel);
+		Assert.Equal("You see an old telescope. The lens is broken. It's of no use.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -150,7 +148,7 @@ public class TouchTests : GameTest
 	{
 		Scene("Scane18", typeof(butJanitorTouch), "picture");
 		Host.Click("picture");
-		Assert.Equal("A picture of a naked woman on some kind of a beast. She is attractive.", Panel);
+		Assert.Equal("A picture of a naked woman on some kind of a beast. She is attractive.", TextOf("Text"));
 	}
 
 	[Fact]
@@ -160,7 +158,7 @@ public class TouchTests : GameTest
 		Host.Click("love2");
 		Assert.Equal(1, ButHall.revolverArmed);
 		Assert.Equal(1, ButMsWoods.bullet);
-		Assert.Equal("You load the gun and spin the barrel. You feel more safe now.", Panel);
+		Assert.Equal("You load the gun and spin the barrel. You feel more safe now.", TextOf("Text"));
 	}
 
 	[Fact]

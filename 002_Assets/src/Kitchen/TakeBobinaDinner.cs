@@ -128,7 +128,7 @@ public class TakeBobinaDinner : MonoBehaviour
                                     {
                                         Inventory.bobinaNum = 3;
                                     }
-                                    if (Inventory.scalpelInv == true && Inventory.svabrInv == false)
+                                    if (Inventory.scalpelInv == true && Inventory.svabrInv == false || Inventory.scalpelInv == false && Inventory.svabrInv == true)
                                     {
                                         Inventory.bobinaNum = 2;
                                     }
