@@ -67,7 +67,12 @@ public abstract class GameTest
 	protected static bool Drawn(string text) => Host.Drawn.Contains(text);
 
 	// A part the scene holds hidden until a script shows it.
-	protected static void Hide(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled = false;
+	protected static SpriteRenderer Hide(string name)
+	{
+		SpriteRenderer sprite = GameObject.Find(name).GetComponent<SpriteRenderer>();
+		sprite.enabled = false;
+		return sprite;
+	}
 
 	protected static string TextOf(string name) => GameObject.Find(name).GetComponent<Text>().text;
 }

@@ -138,8 +138,8 @@ public class HouseUpstairsTests : GameTest
 		Host.Click("dinner_window");
 
 		// The ceiling close-ups start hidden in the scene; then the way back is offered.
-		GameObject.Find("ceiling").GetComponent<SpriteRenderer>().enabled = false;
-		GameObject.Find("ceiling_bright").GetComponent<SpriteRenderer>().enabled = false;
+		Hide("ceiling");
+		Hide("ceiling_bright");
 		Host.Gui("Go back");
 		Host.Wait(1);
 		Assert.Equal(13, Application.loadedLevel);

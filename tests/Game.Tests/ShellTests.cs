@@ -263,7 +263,7 @@ public class ShellTests : GameTest
 		// The scene holds the pages and the tape buttons hidden.
 		foreach (string name in new[] { "Diary1But", "Diary2But", "Diary3But", "Bobina1But" })
 			GameObject.Find(name).GetComponent<Image>().enabled = false;
-		GameObject.Find("diary12").GetComponent<SpriteRenderer>().enabled = false;
+		Hide("diary12");
 		Inventory.bobinaKol = 1;
 		Place("Canvas", typeof(ButDiary), typeof(BobinaDiary));
 		Host.Frame();

@@ -21,14 +21,6 @@ public class TouchTests : GameTest
 
 	static string Items => string.Join(",", inven.invList.Select(item => item.invObjName + item.invObjNum));
 
-	// A part the scene holds hidden until the handler shows it.
-	static SpriteRenderer Hidden(string name)
-	{
-		SpriteRenderer sprite = GameObject.Find(name).GetComponent<SpriteRenderer>();
-		sprite.enabled = false;
-		return sprite;
-	}
-
 	[Fact]
 	public void ManTouchDollGoesIntoInvenAndItsTextShows()
 	{
@@ -53,7 +45,7 @@ public class TouchTests : GameTest
 	public void WellTouchLooksIntoTheWellAndHidesTheMenu()
 	{
 		Scene("Scane6", typeof(wellTouch), "well");
-		SpriteRenderer well = Hidden("well");
+		SpriteRenderer well = Hide("well");
 		Host.Click("well");
 		Assert.True(well.enabled);
 		Assert.False(GameObject.Find("MenuBut").GetComponent<Image>().enabled);
@@ -81,7 +73,7 @@ public class TouchTests : GameTest
 	public void ChemTouchOpensTheSuitcaseCloseUp()
 	{
 		Scene("Scane4", typeof(chemTouch), "close_chem");
-		SpriteRenderer suitcase = Hidden("chemodanBig");
+		SpriteRenderer suitcase = Hide("chemodanBig");
 		Host.Click("close_chem");
 		Assert.True(suitcase.enabled);
 		Assert.True(GameObject.Find("lockLeftCol").GetComponent<BoxCollider2D>().enabled);
@@ -91,7 +83,7 @@ public class TouchTests : GameTest
 	public void ButHallTouchBibleShowsTheBigBible()
 	{
 		Scene("Scane12", typeof(butHallTouch), "bible");
-		SpriteRenderer bigBible = Hidden("bigBible1");
+		SpriteRenderer bigBible = Hide("bigBible1");
 		Host.Click("bible");
 		Assert.True(bigBible.enabled);
 		Assert.False(GameObject.Find("bible").GetComponent<BoxCollider2D>().enabled);
