@@ -55,6 +55,21 @@ public class HouseTests : GameTest
 		Assert.Equal(13, Application.loadedLevel);
 	}
 
+	// The other version's text panel in the hall: its choice button 4 looks right first, then goes upstairs.
+	[Fact]
+	public void HallChoiceLooksRightBeforeItGoesUpstairs()
+	{
+		House("Scane12", typeof(ButHall));
+		Place("ContrlPanel", typeof(controls));
+		Host.Call("ContrlPanel", "pushBut4", "Scane13");
+		Host.Wait(6);
+		Assert.True(ButHall.rightscreen);
+		Assert.Equal(12, Application.loadedLevel);
+		Host.Call("ContrlPanel", "pushBut4", "Scane13");
+		Host.Wait(1);
+		Assert.Equal(13, Application.loadedLevel);
+	}
+
 	[Fact]
 	public void HallMedkitIsLockedUntilTheHealthKeyThenGivesItsTape()
 	{

@@ -30,9 +30,13 @@ public class MainMenuTests : GameTest
 		Assert.Equal(1, Application.loadedLevel);
 	}
 
+	// The other version's pause save (controls) is not the game's save: Continue still has none.
 	[Fact]
 	public void ContinueWithoutASavePlaysTheNoSoundAndStays()
 	{
+		Host.SetScene("Menu");
+		Place("ContrlPanel", typeof(controls));
+		Host.Call("ContrlPanel", "savePosition", null);
 		StartMenu();
 		Assert.Equal("engcontMain2", GameObject.Find("ContinBut").GetComponent<Image>().sprite.name);
 

@@ -227,7 +227,7 @@ public class controls : MonoBehaviour {
 		} else if (SceneManager.GetActiveScene().buildIndex == 11) {
 			GameObject.Find ("Main Camera").BroadcastMessage ("Exit", SendMessageOptions.DontRequireReceiver);
 		} else if (SceneManager.GetActiveScene().buildIndex == 12) {
-			if (ButHall.right) {
+			if (ButHall.rightscreen) {
 				GameObject.Find ("Main Camera").BroadcastMessage ("Left", SendMessageOptions.DontRequireReceiver);
 			}
 		} else if (SceneManager.GetActiveScene().buildIndex == 13) {
@@ -263,7 +263,7 @@ public class controls : MonoBehaviour {
 				StartCoroutine ("LevelBut", level);
 			}
 		} else if (SceneManager.GetActiveScene().buildIndex == 12) {
-			if (ButHall.right) {
+			if (ButHall.rightscreen) {
 				StartCoroutine ("LevelBut", level);
 			} else {
 				GameObject.Find ("Main Camera").BroadcastMessage ("Right", SendMessageOptions.DontRequireReceiver);
@@ -644,7 +644,6 @@ public class controls : MonoBehaviour {
 	}
 
 	public void savePosition () {
-		ButPaused.CreateLoad = true;
 		PlayerPrefs.SetInt ("adsNum", ButMenu.adsNum);
 
 		PlayerPrefs.SetString ("flashLightOn", Inventory.flashLightOn.ToString().ToLower());

@@ -193,7 +193,7 @@ public class SafeScreen : MonoBehaviour {
 
 				if (Inventory.flashlightInv == false) {
 					
-					if ((Inventory.keyJanitorInv == false)||(Inventory.sodaNum==0)) {
+					if ((Inventory.keyJanitorInv == false)&&(Inventory.sodaNum==0)) {
 						
 						if (Inventory.gunInv == false) {
 

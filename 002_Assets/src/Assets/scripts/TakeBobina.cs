@@ -153,6 +153,8 @@ public class TakeBobina : MonoBehaviour {
 
 		yield return new WaitForSeconds (2.5f);
 		bobinaText = false;
-		scalpelCol.enabled = true;
+		if (TakeScalpel.scalpelDel == false) {
+			scalpelCol.enabled = true;
+		}
 	}
 }

@@ -157,7 +157,10 @@ public class TakeScalpel : MonoBehaviour {
             }   
         crestHit.trigerCrest1 = true;
         yield return new WaitForSeconds(2.5f);
-        bobinaCol.enabled = true;
+        if (TakeBobina.bobinaDel == false)
+        {
+            bobinaCol.enabled = true;
+        }
         scalpText = false;
         
     }

@@ -5,7 +5,7 @@ using UnityEngine.Analytics;
 
 public class butBathroomTouch : MonoBehaviour {
 
-	bool takeSoda = false;
+	static bool takeSoda = false;
 
 	void OnMouseDown() {
 		if (gameObject.name == "Water") {
