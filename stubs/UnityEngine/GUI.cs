@@ -25,7 +25,7 @@ namespace UnityEngine
 		{
 			if (image is null) return;
 			textures.Add((position, image.name));
-			if (!string.IsNullOrEmpty(image.name)) drawn.Add(image.name);
+			if (!string.IsNullOrEmpty(image.name) && color.a > 0) drawn.Add(image.name); // what is drawn fully clear is not seen
 			// A texture drawn again in the same place with GUI.color faded to 0 or 1 (a screen fade) is shown.
 			string label = string.IsNullOrEmpty(image.name) ? $"GUI texture (blank {position.width}x{position.height})" : $"GUI texture \"{image.name}\"";
 			string place = $"{label} {position.x},{position.y},{position.width},{position.height} #{System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(image)}";

@@ -307,7 +307,11 @@ namespace UnityEngine
 				Coroutines.RemoveAll(c => c.done);
 				GUI.BeginFrame();
 				foreach (MonoBehaviour s in Scripts.ToArray())
-					if (s.started && !s.destroyed && s.on) Message(s, "OnGUI");
+					if (s.started && !s.destroyed && s.on)
+					{
+						GUI.color = Color.white; // each script's OnGUI starts with the default GUI state
+						Message(s, "OnGUI");
+					}
 				GUI.EndFrame();
 			}
 			finally

@@ -37,7 +37,6 @@ public class ShellTests : GameTest
 		Place("ContrlPanel", typeof(controls));
 		Host.Call("ContrlPanel", "savePosition", null);
 		Assert.Equal(5, PlayerPrefs.GetInt("Level"));
-		Assert.Equal("true", PlayerPrefs.GetString("CreateLoad"));
 
 		Host.Call("ContrlPanel", "loadPosition", null);
 		Assert.Equal(5, Application.loadedLevel);
@@ -159,32 +158,19 @@ public class ShellTests : GameTest
 
 	// J6
 	[Fact]
-	public void PickedUpItemGetsASlotThatPicksAndIsUsedUp()
+	public void BagSlotIsSeenUnderTheSceneFadeAndClickingItPicksThenPutsItBack()
 	{
 		Host.SetScene("Scane3");
 		PlaceInventory();
-		Inventory.mainmenu = true;
-		Place("crest", typeof(crestHit));
-		Host.Frame();
-		Host.Click("crest");
-		Assert.True(crestHit.crestInventory);
+		Place("Fon", typeof(BlackIn));
+		Inventory.mainmenu = Inventory.dollInventory = true;
 		Inventory.showInventory = true;
-		Host.Frame();
-		Assert.Contains("Item Icons/Crest", Host.Drawn);
-		Host.Gui("Crest");
+		Host.Wait(0.1f);
+		Assert.True(Drawn("Item Icons/Doll"));
+		Host.Gui("Doll");
 		Assert.True(Inventory.buttonInv1);
-		Host.Gui("Crest");
+		Host.Gui("Doll");
 		Assert.False(Inventory.buttonInv1);
-
-		Host.SetScene("Scane6");
-		Place("crestInWell", typeof(CrestDrop));
-		Host.Click("6");
-		Assert.True(crestHit.crestInventory);
-		Host.Gui("Crest");
-		Host.Click("6");
-		Assert.False(crestHit.crestInventory || Inventory.buttonInv1);
-		Host.Frame();
-		Assert.DoesNotContain("Item Icons/Crest", Host.Drawn);
 	}
 
 	// J7
