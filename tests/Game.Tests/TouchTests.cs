@@ -188,24 +188,20 @@ public class TouchTests : GameTest
 	}
 
 	[Fact]
-	public void AddItemAndDelItemKeepAListOfAtMostSix()
+	public void TakeWithSixItemsHeldIsRefusedUntilPuttingTheCrestInThePramUsesItUp()
 	{
 		Scene("Scane3", typeof(babyTouch), "putPram");
 		Place("bobina", typeof(But201Touch));
-		foreach (string name in new[] { "Doll", "Crest", "Hang", "Soda", "Axe" })
+		foreach (string name in new[] { "Doll", "Crest", "Hang", "Soda", "Axe", "Svabr" })
 			Host.Call("Inv", "AddItem", name);
+		Host.Click("bobina");
+		Assert.True(Shown("AudioSource \"invFull\": play"));
+		Assert.Equal(0, ButBobina.bobina1);
+
 		inven.invObjName = "Crest";
 		Host.Click("putPram");
-		Assert.Equal("Doll0,Hang1,Soda2,Axe3", Items);
 		Assert.Null(inven.invObjName);
-
-		GameObject.FindWithTag("inv").BroadcastMessage("DelItem", new object[] { "Doll", "1" }, SendMessageOptions.DontRequireReceiver);
-		foreach (string name in new[] { "Scalpel", "Svabr", "KeyHore" })
-			Host.Call("Inv", "AddItem", name);
-		Assert.Equal("Doll0,Hang1,Soda2,Axe3,Scalpel4,Svabr5", Items);
-
 		Host.Click("bobina");
-		Assert.Equal(6, inven.invList.Count);
-		Assert.True(Shown("AudioSource \"invFull\": play"));
+		Assert.Equal("Doll0,Hang1,Soda2,Axe3,Svabr4,Bobina15", Items);
 	}
 }

@@ -7,12 +7,10 @@ public class inven : MonoBehaviour {
 	public static int flashLightOn;
 
 	void AddItem(string name) {
-		if (invList.Count < 6) {
-			invBase item = new invBase();
-			item.invObjName = name;
-			item.invObjNum = invList.Count;
-			invList.Add(item);
-		}
+		invBase item = new invBase();
+		item.invObjName = name;
+		item.invObjNum = invList.Count;
+		invList.Add(item);
 	}
 
 	void DelItem(object[] tempStorage) {

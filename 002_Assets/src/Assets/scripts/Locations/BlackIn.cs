@@ -23,9 +23,13 @@ public class BlackIn : MonoBehaviour
 	
 	}
 
-	void Black () { blackin = true; }
+	void Black () {
+		blackin = true;
+	}
 
-	void BlackLong () { blackinlong = true; }
+	void BlackLong () {
+		blackinlong = true;
+	}
 
 	void Update () {
 		fadeColor.a = fadeBalance;
