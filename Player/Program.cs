@@ -9,11 +9,20 @@ static class Program
 {
 	static readonly string[] StepNames = { "click", "gui", "ui", "call", "key", "wait" };
 
+	// The game's prefabs that its scripts clone (by the inspector field or tag of that name), loaded with the game.
+	static readonly string[] Prefabs =
+	{
+		"Doll#Doll=putDoll", "DollColider1#DollColider=DollHitColider", "CrestColider1#CrestColider1=CrestHitColider",
+		"CrestColider2#CrestColider2=crestcoliderman", "CombColider#CombColider=", "CombColider2#CombColider2=", "CombColider3#CombColider3=",
+	};
+
 	static void Main(string[] args)
 	{
 		bool steps = false;
 		foreach (string arg in args)
 			steps |= Array.IndexOf(StepNames, Key(arg)) >= 0;
+		foreach (string prefab in Prefabs)
+			Place(Key(prefab), prefab.Substring(prefab.IndexOf('=') + 1), true);
 		if (args.Length == 0)
 		{
 			// As Unity starts the game: the main menu scene with its scripts.
@@ -85,7 +94,7 @@ static class Program
 	}
 
 	// <object>[#<tag>]=<Script>[+<Script>...]
-	static void Place(string target, string scripts)
+	static void Place(string target, string scripts, bool prefab = false)
 	{
 		string[] nameTag = target.Split('#', 2);
 		var types = new List<Type>();
@@ -95,7 +104,9 @@ static class Program
 			if (t != null && typeof(MonoBehaviour).IsAssignableFrom(t)) types.Add(t);
 			else Console.WriteLine($"error: no game script \"{name}\"");
 		}
-		Host.Place(nameTag[0], nameTag.Length > 1 ? nameTag[1] : null, types.ToArray());
+		string tag = nameTag.Length > 1 ? nameTag[1] : null;
+		if (prefab) Host.Prefab(nameTag[0], tag, types.ToArray());
+		else Host.Place(nameTag[0], tag, types.ToArray());
 	}
 
 	static void Bad(string token) => Console.WriteLine($"error: bad step \"{token}\"");

@@ -38,6 +38,9 @@ namespace UnityEngine
 
 		public static GameObject Place(string objectName, string tag, params Type[] scripts) => World.Place(objectName, tag, scripts);
 
+		// A prefab the game's scripts clone: the project's asset, out of every scene.
+		public static GameObject Prefab(string objectName, string tag, params Type[] scripts) => World.Place(objectName, tag, scripts, true);
+
 		public static void Frame() => World.Frame(null);
 
 		public static void Wait(float seconds)

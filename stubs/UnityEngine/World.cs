@@ -17,6 +17,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> Objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> Scripts = new List<MonoBehaviour>();
 		internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
+		internal static readonly List<GameObject> Prefabs = new List<GameObject>();
 		internal static int FrameCount;
 		internal static bool InFrame;
 		internal static int ActiveScene;
@@ -63,17 +64,25 @@ namespace UnityEngine
 
 		// --- Placing, cloning and destroying ---
 
-		internal static GameObject Place(string name, string tag, Type[] types)
+		internal static GameObject Place(string name, string tag, Type[] types, bool prefab = false)
 		{
 			foreach (Type t in types)
 				if (!typeof(MonoBehaviour).IsAssignableFrom(t) || IsEngine(t)) throw new ArgumentException(t + " is not a game script");
-			GameObject go = Objects.Find(o => o.name == name && !o.components.Any(IsScript)) ?? new GameObject(name);
+			GameObject go = prefab ? null : Objects.Find(o => o.name == name && !o.components.Any(IsScript));
+			go ??= new GameObject(name);
 			if (tag != null) go.tag = tag;
 			var added = types.Select(t => (MonoBehaviour)go.Add(t)).ToList();
+			if (prefab)
+			{
+				// An asset: out of the scene, its scripts run only in its clones.
+				Objects.Remove(go);
+				Scripts.RemoveAll(s => added.Contains(s));
+				Prefabs.Add(go);
+			}
 			foreach (MonoBehaviour s in added)
 			{
 				FillInspectorFields(s);
-				Message(s, "Awake");
+				if (!prefab) Message(s, "Awake");
 			}
 			return go;
 		}
@@ -86,7 +95,7 @@ namespace UnityEngine
 				Type t = f.FieldType;
 				if (f.IsInitOnly || !typeof(Object).IsAssignableFrom(t) || !IsEngine(t) || f.GetValue(s) != null) continue;
 				Object value;
-				if (t == typeof(GameObject)) value = GameObject.Find(f.Name);
+				if (t == typeof(GameObject)) value = Prefabs.Find(p => p.name == f.Name) ?? GameObject.Find(f.Name);
 				else if (typeof(Component).IsAssignableFrom(t)) value = GameObject.Find(f.Name).GetComponent(t);
 				else
 				{
@@ -392,6 +401,7 @@ namespace UnityEngine
 			Objects.Clear();
 			Scripts.Clear();
 			Coroutines.Clear();
+			Prefabs.Clear();
 			FrameCount = 0;
 			InFrame = false;
 			ActiveScene = 0;

@@ -39,9 +39,10 @@ public class ForestTests : GameTest
 	public void PramCrucifixTakenThenTheDollPutIn()
 	{
 		GameObject crying = Place("baby_crying", typeof(soundCry));
+		Host.Prefab("Doll", "Doll", typeof(putDoll));
+		Host.Prefab("DollColider1", "DollColider", typeof(DollHitColider));
 		Forest("Scane4", typeof(ButCrest), typeof(TextCrest));
 		Place("pram", typeof(crestHit));
-		Host.Place("DollColider1", "DollColider", typeof(DollHitColider));
 		Host.Frame();
 		Assert.True(Drawn("Crying is coming from the pram, you see a rusted crucifix, you can’t locate a source of the sound."));
 
@@ -60,6 +61,7 @@ public class ForestTests : GameTest
 		Host.Click("DollColider1(Clone)");
 		Assert.True(Inventory.putingDoll && !Inventory.dollInventory);
 		Host.Gui("Leave the pram");
+		Assert.True(Shown("AudioSource \"Doll(Clone)\": play"));
 		Host.Wait(1);
 		Assert.Equal(3, Application.loadedLevel);
 		Place("Script", typeof(ButBaby), typeof(TextBaby));
@@ -117,7 +119,7 @@ public class ForestTests : GameTest
 		Inventory.putingDoll = true;
 		HookHit.hookInventory = HookHit.hook2 = true;
 		HangHit.hangInventory = HangHit.hang3 = true;
-		Host.Place("CombColider", "CombColider");
+		Host.Prefab("CombColider", "CombColider");
 		Well();
 
 		Pick("Hook");
@@ -225,7 +227,7 @@ public class ForestTests : GameTest
 	public void CrucifixTurnsTheManToSmokeAndFreesThePath()
 	{
 		crestHit.crestInventory = Inventory.putingDoll = true;
-		Host.Place("CrestColider2", "CrestColider2", typeof(crestcoliderman));
+		Host.Prefab("CrestColider2", "CrestColider2", typeof(crestcoliderman));
 		Forest("Scane7", typeof(ButMan), typeof(TextMan), typeof(ManScreamer), typeof(ShowCrus));
 		GameObject man = Host.Place("man", "ManGone");
 		Host.Frame();
