@@ -104,6 +104,11 @@ public class FinaleTests : GameTest
 		Host.Wait(56);
 		Host.Gui("Revolver");
 		Host.Click("wood2");
+		// The death has begun: a loaded gun no longer shoots him.
+		Inventory.gunActive = true;
+		Host.Click("wood2");
+		Assert.False(ButWoods.lastdeath);
+		Inventory.gunActive = false;
 		Host.Wait(30);
 		Assert.StartsWith("The sound of an axe blade", TextOf("Text3"));
 		Host.Wait(10);

@@ -14,9 +14,14 @@ public class ForestTests : GameTest
 		Place("Script", scripts);
 	}
 
+	// Turns a wheel: it takes the next turn once its short delay is over.
 	static void Click(string name, int times)
 	{
-		for (int i = 0; i < times; i++) Host.Click(name);
+		for (int i = 0; i < times; i++)
+		{
+			Host.Click(name);
+			Host.Wait(0.15f);
+		}
 	}
 
 	[Fact]
@@ -167,8 +172,8 @@ public class ForestTests : GameTest
 		Host.Click("chemodanBig");
 		Host.Wait(0.6f);
 
+		// The second wheel starts on its digit, 0.
 		Click("num1", 9);
-		Click("num2", 10);
 		Click("num3", 1);
 		Click("num4", 4);
 		Host.Frame();

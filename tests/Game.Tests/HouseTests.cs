@@ -294,8 +294,10 @@ public class HouseTests : GameTest
 		Assert.True(Inventory.keyJanitorInv);
 		Host.Wait(1);
 		Inventory.bobinaInv = false; // the bed's tape went into the reel player
+		Inventory.gunInv = true;
 		Host.Click("safe_bobin");
 		Assert.True(Inventory.bobinaInv);
+		Assert.Equal(3, Inventory.bobinaNum);
 	}
 
 	[Fact]
@@ -345,7 +347,7 @@ public class HouseTests : GameTest
 		Host.Click("201");
 		Host.Wait(1);
 
-		Turn("RLLLLRLLLLLLLL");
+		Turn("RRLLLLLRLLLLLLLL");
 		Assert.Equal(4, OpenLock.openLock);
 		Host.Wait(1);
 		Assert.False(OpenLock.lockOpen);
@@ -370,9 +372,18 @@ public class HouseTests : GameTest
 		Host.Wait(1);
 		Assert.Equal(0, OpenLock.openLock);
 
+		// Each stage counts only in its turn: one turn right is not the first stage.
 		Host.Click("201");
 		Host.Wait(1);
 		Turn("RLLLLRLLLLLLLL");
+		Host.Wait(1);
+		Assert.False(OpenLock.lockOpen);
+		Host.Click("safe1");
+		Host.Wait(1);
+
+		Host.Click("201");
+		Host.Wait(1);
+		Turn("RRLLLLLRLLLLLLLL");
 		Host.Wait(1);
 		Assert.True(OpenLock.lockOpen);
 	}

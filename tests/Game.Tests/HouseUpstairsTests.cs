@@ -122,6 +122,8 @@ public class HouseUpstairsTests : GameTest
 		Assert.True(ManFall.manfall);
 		Assert.False(Inventory.svabrInv);
 		Assert.True(Shown("A headless man falls down on a table. Broom breaks"));
+		Host.Wait(1.1f);
+		Assert.True(GameObject.Find("dinner_main").GetComponent<BoxCollider>().enabled);
 
 		Host.Gui("Scalpel");
 		Host.Click("stomat");
@@ -233,6 +235,10 @@ public class HouseUpstairsTests : GameTest
 		}
 		Assert.True(Shown("Oh! This is The Whore of Babylon."));
 		Assert.True(Shown("It's a hidden lever."));
+		Host.Gui("FlashLight");
+		Host.Frame();
+		Host.Gui("FlashLight");
+		Host.Frame();
 
 		Host.Click("lever_on");
 		Assert.True(Shown("You pull the lever, but it's stuck."));
@@ -262,6 +268,18 @@ public class HouseUpstairsTests : GameTest
 		Host.Click("lever_on");
 		Assert.True(Shown("Soda went through."));
 		Assert.False(ShowJanitor.LeverOpen);
+	}
+
+	[Fact]
+	public void JanitorLeverIsTriedWithTheFlashlightOnInTheSecondSlot()
+	{
+		ShowJanitor.numPoster = 3;
+		JanitorRoom();
+		Inventory.flashLightNum = 2;
+		Host.Gui("FlashLight");
+		Host.Frame();
+		Host.Click("lever_on");
+		Assert.True(Shown("You pull the lever, but it's stuck."));
 	}
 
 	[Fact]

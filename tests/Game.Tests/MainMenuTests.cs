@@ -52,13 +52,13 @@ public class MainMenuTests : GameTest
 		Host.SetScene("Scane5");
 		PlaceInventory();
 		Place("Saver", typeof(Save));
-		crestHit.crestInventory = true;
+		crestHit.crestInventory = Inventory.pianotriger2 = true;
 		Host.Key(KeyCode.R);
 
 		// The program ends: the next one starts with nothing but the saved keys.
 		Host.Reset();
 		Host.ReloadPrefs();
-		crestHit.crestInventory = ButPaused.CreateLoad = false;
+		crestHit.crestInventory = Inventory.pianotriger2 = ButPaused.CreateLoad = false;
 		Inventory.lang = 0;
 		StartMenu();
 		Assert.Equal("engcontMain1", GameObject.Find("ContinBut").GetComponent<Image>().sprite.name);
@@ -66,6 +66,6 @@ public class MainMenuTests : GameTest
 		Host.Call("Canvas", "ContBut", null);
 		Host.Wait(1);
 		Assert.Equal(5, Application.loadedLevel);
-		Assert.True(crestHit.crestInventory);
+		Assert.True(crestHit.crestInventory && Inventory.pianotriger2);
 	}
 }

@@ -32,6 +32,18 @@ public class TouchTests : GameTest
 	}
 
 	[Fact]
+	public void ManTouchCrucifixDrivesTheManAwayAndHisSmokeAndTheCrucifixGoToo()
+	{
+		Scene("Scane5", typeof(manTouch), "man");
+		GameObject man = GameObject.Find("man"), smoke = GameObject.Find("ManAnim"), crucifix = GameObject.Find("Crusfix");
+		inven.invObjName = "Crest";
+		Host.Click("man");
+		Assert.Equal(4, ButMenu.GameProgress);
+		Host.Wait(4);
+		Assert.True(man == null && smoke == null && crucifix == null);
+	}
+
+	[Fact]
 	public void BabyTouchCrucifixInThePramIsTaken()
 	{
 		Scene("Scane3", typeof(babyTouch), "Curf");

@@ -37,6 +37,7 @@ public class PosterColid : MonoBehaviour {
 				posterOn.enabled = false;
 				posterText = 1;//обработка имзменения текста в зависимости значения переменной
 				StartCoroutine("Poster");
+				return;
 			}
 		}
 		

@@ -554,7 +554,7 @@ public class TheEnd : MonoBehaviour {
 		Inventory.hangtriger = PlayerPrefs.GetString ("hangtriger2") == "true";
 		Inventory.hooktriger = PlayerPrefs.GetString ("hooktriger2") == "true";
 		Inventory.levelnumber = PlayerPrefs.GetInt ("levelnumber2");
-		Inventory.pianotriger = PlayerPrefs.GetString ("pianotriger2") == "true";
+		Inventory.pianotriger = PlayerPrefs.GetString ("pianotriger02") == "true";
 		Inventory.pianotriger2 = PlayerPrefs.GetString ("pianotriger22") == "true";
 		Inventory.mandead = PlayerPrefs.GetString ("mandead2") == "true";
 		Inventory.invmama = PlayerPrefs.GetString ("invmama2") == "true";

@@ -424,7 +424,7 @@ public class controls : MonoBehaviour {
 		GameObject.Find ("BagBut").GetComponent<Image>().enabled = true;	
 	}
 	void HideBag(){
-		GameObject.Find ("MenuBut").GetComponent<Image>().enabled = false;
+		GameObject.Find ("BagBut").GetComponent<Image>().enabled = false;
 	}
 
 

@@ -79,7 +79,7 @@ public class OpenHealth : MonoBehaviour
                 _PlayAudio.Play();
                 HealthCloseren.enabled = false;
                 HealthOpenren.enabled = true;
-                if (Inventory.bobinaKol < 3)
+                if (Inventory.bobinaKol < 3 && bobinaHealthDel == false)
                 {
                     bobina2Ren.enabled = true;
                     bobina2Col.enabled = true;

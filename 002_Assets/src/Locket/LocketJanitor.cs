@@ -110,6 +110,7 @@ public class LocketJanitor : MonoBehaviour
             {
                 AudioSource JanLockAudio = GetComponent<AudioSource>();
                 JanLockAudio.Play();
+                LeftLock.enabled = false;
                 LeftLockOpen.enabled = true;
                 janitorLock1 = true;
             }
@@ -119,6 +120,7 @@ public class LocketJanitor : MonoBehaviour
                 AudioSource JanLockAudio = GetComponent<AudioSource>();
                 JanLockAudio.Play();
                 janitorLock2 = true;
+                RightLock.enabled = false;
                 RightLockOpen.enabled = true;
             }
 

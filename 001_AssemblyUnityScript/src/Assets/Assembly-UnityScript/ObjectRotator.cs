@@ -30,6 +30,7 @@ public class ObjectRotator : global::UnityEngine.MonoBehaviour
 				yield return null;
 				++x;
 			}
+			++t;
 		}
 	}
 }

@@ -75,6 +75,7 @@ public class Woods : MonoBehaviour
 			if (WoodFrontCol.Raycast (ray1, out hit1, 100) && Inventory.gunActive == false && (Inventory.gunNum == 2 && Inventory.buttonInv2 || Inventory.gunNum == 3 && Inventory.buttonInv3 || Inventory.gunNum == 4 && Inventory.buttonInv4)) {
 				AudioSource audio2 = GameObject.Find ("DeathAnim").GetComponent<AudioSource> ();
 				audio2.Play ();
+				WoodFrontCol.enabled = false;
 				if (trigercor == false) { 
 					StartCoroutine ("DeahtWoods");
 				}

@@ -711,7 +711,7 @@ public class ButMenu : MonoBehaviour
 		PlayerPrefs.SetString ("hideText2", Inventory.hideText.ToString().ToLower());
 		PlayerPrefs.SetInt ("levelnumber2", Inventory.levelnumber);
 		
-		PlayerPrefs.SetString ("pianotriger2", Inventory.pianotriger.ToString().ToLower());
+		PlayerPrefs.SetString ("pianotriger02", Inventory.pianotriger.ToString().ToLower());
 		PlayerPrefs.SetString ("pianotriger22", Inventory.pianotriger2.ToString().ToLower());
 		PlayerPrefs.SetString ("mandead2", Inventory.mandead.ToString().ToLower());
 		PlayerPrefs.SetString ("invmama2", Inventory.invmama.ToString().ToLower());

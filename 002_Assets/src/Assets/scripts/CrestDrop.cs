@@ -79,7 +79,7 @@ public class CrestDrop : MonoBehaviour {
             yield return new WaitForSeconds(0.0005f);
 
             AudioSource audio = GetComponent<AudioSource>();
-            audio.Play();
+            if (i == 0) audio.Play();
         }
     }
 }

@@ -45,7 +45,7 @@ public class HandShow : MonoBehaviour {
 
         }
 
-        HandKey.transform.position = new Vector3(-0.49f, -0.65f, -0.5f);
+        HandKey.transform.position = new Vector3(-0.49f, -0.65f, -9.2f);
         handshow = false;
     }
 }

@@ -109,6 +109,7 @@ public class Number1 : MonoBehaviour {
                 }
 
 
+                numCol.enabled = false;
                 StartCoroutine("Time");
 
             }

@@ -19,7 +19,7 @@ public class Number2 : MonoBehaviour {
     SpriteRenderer num8Ren;
     SpriteRenderer num9Ren;
     SpriteRenderer num0Ren;
-    public static bool num2Gues = false;
+    public static bool num2Gues = true;
 
     // Use this for initialization
     void Start() {
@@ -107,6 +107,7 @@ public class Number2 : MonoBehaviour {
                     num9Ren.enabled = true;
                 }
 
+                numCol.enabled = false;
                 StartCoroutine("Time");
 
             }

@@ -106,6 +106,7 @@ public class Number3 : MonoBehaviour {
                 }
 
 
+                numCol.enabled = false;
                 StartCoroutine("Time");
 
             }

@@ -107,6 +107,7 @@ public class Number4 : MonoBehaviour {
                     num9Ren.enabled = true;
                 }
 
+                numCol.enabled = false;
                 StartCoroutine("Time");
 
             }

@@ -110,6 +110,7 @@ public class Number5 : MonoBehaviour {
                 }
 
 
+                numCol.enabled = false;
                 StartCoroutine("Time");
 
             }

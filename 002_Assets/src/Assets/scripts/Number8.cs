@@ -117,6 +117,7 @@ public class Number8 : MonoBehaviour
 					num9Ren.enabled = true;
 				}
 				
+				numCol.enabled = false;
 				StartCoroutine("Time");
 			}
 		}

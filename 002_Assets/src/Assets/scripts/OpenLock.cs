@@ -66,7 +66,7 @@ public class OpenLock : MonoBehaviour
 			StartCoroutine("Time");
 			lockTrue++;
 			
-			if ( lockTrue == 2  || openLock == 0  )
+			if ( lockTrue == 2  && openLock == 0  )
 			{
 				openLock++;
 			}

@@ -251,6 +251,8 @@ public class Phone : MonoBehaviour
 
 				//отключить телефонную панель
 				backgroundCol.enabled = false;
+				StopCoroutine("Phone1");
+				StopCoroutine("Phone2");
 				phone1Ren.enabled = false;
 				phone2Ren.enabled = false;
 				phone1Col.enabled = false;

@@ -73,6 +73,8 @@ public class PlayBobina : MonoBehaviour
 			plAnim.Play( 0 );
 			plAnim.speed = 0;
 			TextBobina.textSlide = false;
+			playerPause = true;
+			playerPlay = false;
 		}
 	}
 	
@@ -394,27 +396,27 @@ public class PlayBobina : MonoBehaviour
 				StartCoroutine( "Time" );
 				Inventory.buttonInv2 = false;
 				
-				if ( Inventory.svabrNum == 3 && Inventory.svabrInv )
+				if ( Inventory.svabrNum >= 3 && Inventory.svabrInv )
 				{
 					Inventory.svabrNum--;
 				}
 
-				if ( Inventory.scalpelNum == 3 && Inventory.scalpelInv )
+				if ( Inventory.scalpelNum >= 3 && Inventory.scalpelInv )
 				{
 					Inventory.scalpelNum--;
 				}
 
-				if ( Inventory.keyJanitorNum == 3 && Inventory.keyJanitorInv )
+				if ( Inventory.keyJanitorNum >= 3 && Inventory.keyJanitorInv )
 				{
 					Inventory.keyJanitorNum--;
 				}
 
-				if ( Inventory.flashLightNum == 3 && Inventory.flashlightInv )
+				if ( Inventory.flashLightNum >= 3 && Inventory.flashlightInv )
 				{
 					Inventory.flashLightNum--;   
 				}
 
-				if ( Inventory.gunNum == 3 && Inventory.gunInv )
+				if ( Inventory.gunNum >= 3 && Inventory.gunInv )
 				{
 					Inventory.gunNum--;     
 				}

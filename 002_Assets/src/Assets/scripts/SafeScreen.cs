@@ -169,6 +169,10 @@ public class SafeScreen : MonoBehaviour {
 							Inventory.bobinaNum = 2;
 						
 						}
+						if (Inventory.gunInv == true) {
+
+							Inventory.bobinaNum = 3;
+						}
 					}
 
 				}
@@ -205,7 +209,7 @@ public class SafeScreen : MonoBehaviour {
 
 				if (Inventory.flashlightInv == false) {
 					
-					if ((Inventory.keyJanitorInv == false)||(Inventory.sodaNum==0)) {
+					if ((Inventory.keyJanitorInv == false)&&(Inventory.sodaNum==0)) {
 						
 						if (Inventory.gunInv == true) {
 
@@ -379,7 +383,7 @@ public class SafeScreen : MonoBehaviour {
 
 	IEnumerator PosterOff() {
 
-		BobinaRen.enabled = true;
+		BobinaRen.enabled = (Inventory.bobinaInv == false)&&(Inventory.bobinaKol < 4);
 		float fadein = 1f;
 
 		for(int i = 21; i>0; i--) 
@@ -390,7 +394,7 @@ public class SafeScreen : MonoBehaviour {
 			fadein = fadein - 0.05f;
 		}
 
-		BobinaRen.enabled = true;
+		BobinaRen.enabled = (Inventory.bobinaInv == false)&&(Inventory.bobinaKol < 4);
 
 		safeCloseCol.enabled = true;
 		safeOpenCol.enabled = true;

@@ -28,6 +28,7 @@ public class TakeScalpel : MonoBehaviour {
             {
                 scalpelDel = true;
                 Inventory.scalpelNum = 2;
+                if (Inventory.keyDinnerInv == true) { Inventory.scalpelNum = 3; }
                 scalpText = true;
                 coll.enabled = false;
                 Inventory.scalpelInv = true;
@@ -127,6 +128,7 @@ public class TakeScalpel : MonoBehaviour {
             {
                 scalpelDel = true;
                 Inventory.scalpelNum = 3;
+                if (Inventory.keyDinnerInv == true) { Inventory.scalpelNum = 4; }
                 scalpText = true;
                 coll.enabled = false;
                 Inventory.scalpelInv = true;

@@ -26,6 +26,7 @@ public class butHallTouch : MonoBehaviour {
 					GameObject.Find("bulletSaint").GetComponent<BoxCollider2D>().enabled = true;
 				} else { //Если заряжен текст и выход
 					GameObject.Find("bigBible2").GetComponent<SpriteRenderer>().enabled = false;
+					GameObject.Find("Script").BroadcastMessage("colOn", SendMessageOptions.DontRequireReceiver);
 					GameObject.Find("ContrlPanel").BroadcastMessage("blurOff", SendMessageOptions.DontRequireReceiver);
 					GameObject.Find("Script").BroadcastMessage("leftText", SendMessageOptions.DontRequireReceiver);
 				}

@@ -201,12 +201,12 @@ Analytics.CustomEvent("OpenWoodsRoom");
                 else if(inven.invObjName =="KeyHealth" || inven.invObjName =="KeyHore" || inven.invObjName =="KeyDinner" || inven.invObjName =="KeyJanitor")
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("wrongKey", SendMessageOptions.DontRequireReceiver);
-                    GameObject.Find("closeDoorLeft").GetComponent<AudioSource>().Play();
+                    GameObject.Find("closeDoorFront").GetComponent<AudioSource>().Play();
                 }
                 else
                 {
                     GameObject.Find("ContrlPanel").BroadcastMessage("cantUse", SendMessageOptions.DontRequireReceiver);
-                    GameObject.Find("closeDoorLeft").GetComponent<AudioSource>().Play();
+                    GameObject.Find("closeDoorFront").GetComponent<AudioSource>().Play();
                 }
             }
             else if (this.gameObject.name == "svabr")

@@ -338,7 +338,7 @@ public class deadScane2 : MonoBehaviour
 		 
 		Inventory.levelnumber = PlayerPrefs.GetInt("levelnumber2");
 		 
-		Inventory.pianotriger = PlayerPrefs.GetString("pianotriger2") == "true"; 
+		Inventory.pianotriger = PlayerPrefs.GetString("pianotriger02") == "true"; 
 		Inventory.pianotriger2 = PlayerPrefs.GetString("pianotriger22") == "true"; 
 		 
 		Inventory.mandead = PlayerPrefs.GetString("mandead2") == "true"; 

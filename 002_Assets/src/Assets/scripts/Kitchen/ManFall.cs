@@ -115,6 +115,7 @@ public class ManFall : MonoBehaviour
                                 ceilingRen.enabled = false;
                                 ceilingAferRen.enabled = true;
                                 ceilingCol.enabled = false;
+                                StartCoroutine ("Time2");
                                 manAnim.enabled = true;
                                 manfall = true;
                                 Inventory.svabrInv = false;

@@ -148,6 +148,7 @@ public class ShowJanitor : MonoBehaviour
 			DarkRen.enabled = false;
 			if (numPoster == 3) {
 				PosterRen.enabled = false;
+				LeverOnCol.enabled = levertriger == false;
 				if (LeverOnCol.enabled == true) {
 					LeverOffRen.enabled = true;
 					LeverOnRen.enabled = false;
@@ -281,8 +282,7 @@ public class ShowJanitor : MonoBehaviour
 			if (LeverOnCol.Raycast(ray, out hit, 100f))
 			{
 				if ((Inventory.buttonInv1 == false && Inventory.flashLightNum == 2) || (Inventory.buttonInv2 == false && Inventory.flashLightNum == 1)){
-					if (Inventory.buttonInv2 == false
-					    && Inventory.buttonInv3 == false && Inventory.buttonInv4 == false
+					if (Inventory.buttonInv3 == false && Inventory.buttonInv4 == false
 					    && InvCol.Raycast(ray, out hit, 100f) == false) {
 						if (LeverOpen == true) {
 							LeverOffRen.enabled = false;

@@ -25,6 +25,7 @@ public class butBathroomTouch : MonoBehaviour {
 					GetComponent<BoxCollider2D>().enabled = false;
 					GetComponent<Animator>().enabled = true;
 
+					StopCoroutine("Time2");
 					StopCoroutine("Time");
 					StartCoroutine("Time");
 						if (Inventory.lang == 1) 

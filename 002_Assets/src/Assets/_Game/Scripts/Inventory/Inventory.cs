@@ -772,7 +772,6 @@ public class Inventory : MonoBehaviour
                     {
                         GameObject FlashSoundOff = GameObject.Find("FlashSoundOff");
                         AudioSource audio = FlashSoundOff.GetComponent<AudioSource>();
-                        if (Application.loadedLevel == 18) { ShowJanitor.creeplook++; }
                         audio.Play();
                     }
                 }

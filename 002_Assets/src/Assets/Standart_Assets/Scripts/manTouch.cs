@@ -91,10 +91,10 @@ public class manTouch : MonoBehaviour
         GameObject.Find("gone").GetComponent<AudioSource>().Play();
         GameObject.Find("anchorMan").GetComponent<Animation>().Stop();
         GameObject.Find("ManAnim").GetComponent<Animator>().enabled = true;
-        Destroy(GameObject.Find("man"));
         yield return new WaitForSeconds(2f);
         Destroy(GameObject.Find("ManAnim"));
         Destroy(GameObject.Find("Crusfix"));
+        Destroy(GameObject.Find("man"));
     }
     void shepVol1()
     {
