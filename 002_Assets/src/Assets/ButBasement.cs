@@ -31,7 +31,7 @@ public class ButBasement : MonoBehaviour {//кнопки перемешения 
 		if (Inventory.hideText == false) {
 			GUI.skin = Woods_gui;
 			GUIStyle buttons = Woods_gui.GetStyle ("Button");
-			buttons.fontSize = (int)(Screen.width/Inventory.ButtonSize);
+			buttons.fontSize = Screen.width/Inventory.ButtonSize;
 			if (Inventory.lang == 1 ) {
 				if (PosterColid.posterText > 1 || PosterColid.posterText == 0) {//пока не обработаны записи на стене или не увиден мертвый манекен, то кнопка не работает
 					if (GUI.Button (Inventory.leftbut, "Выйти из подвала")) {

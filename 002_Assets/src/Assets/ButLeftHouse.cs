@@ -46,7 +46,7 @@ public class ButLeftHouse : MonoBehaviour {
 	void OnGUI() {
 		GUI.skin = Woods_gui;
         GUIStyle buttons = Woods_gui.GetStyle("Button");
-		buttons.fontSize = (int)(Screen.width/Inventory.ButtonSize);
+		buttons.fontSize = Screen.width/Inventory.ButtonSize;
 		
 		if (Inventory.lang == 1 ) {
 			if (GUI.Button (Inventory.rightbut, "Вернуться")) {//кнкопка возврата в комнату

@@ -9,7 +9,7 @@ public class TextLeftHouse : MonoBehaviour {//поочередный вывод 
 	void OnGUI() {
 		GUI.skin = Woods_gui;
 		GUIStyle label = Woods_gui.GetStyle("Label");
-		label.fontSize = (int)(Screen.width/Inventory.LabelSize);
+		label.fontSize = Screen.width/Inventory.LabelSize;
 		GUI.Box(new Rect((Screen.width/4.4f), Screen.height/1.22f, (Screen.width/1.8f), Screen.height/6f), string.Empty);
 		if (Inventory.lang == 1) {
 			if (ListHit.textlist == false && HookHit.texthook == true && ButLeftHouse.texthookclear == false) {
@@ -24,7 +24,7 @@ public class TextLeftHouse : MonoBehaviour {//поочередный вывод 
 			if (ListHit.textlist == false && HookHit.texthook == false && ButLeftHouse.texthookclear == false && ButLeftHouse.textlistclear == true) {
 				GUI.Label (new Rect (Screen.width/4.1f, Screen.height/1.2f, Screen.width/1.9f,  Screen.height/6.5f), "Записка белым пятном лежит в траве, еще немного и этот лес впитает ее как воду в свои необьятные земли, крюк все еще торчит из тела.");
 			}
-			label.fontSize = (int)(Screen.width/59);
+			label.fontSize = Screen.width/59;
 			if (ListHit.textlist == false && HookHit.texthook == false && ButLeftHouse.texthookclear == false && ButLeftHouse.textlistclear == false) {
 				GUI.Label (new Rect (Screen.width/4.1f, Screen.height/1.2f, Screen.width/1.9f,  Screen.height/6.5f), "Обойдя дом слева вы видите морозящую душу картину: человеческий торс, изуродованный и грязный, привязан к стволу дерева. В него вонзен мясницкий крюк с листом бумаги. Вы слышите странные шорохи в кустах, дальше только бесконечный лес.");
 			}

@@ -16,7 +16,7 @@ public class DollHitColider : MonoBehaviour {
 					Inventory.putingDoll=true;
 					GameObject crestColid = GameObject.FindWithTag ("CrestColider1"); 
 					Destroy(crestColid);
-					DollPut = (GameObject)Instantiate(Doll); 
+					DollPut = Instantiate(Doll); 
 					Inventory.dollInventory=false;
 					GameObject dollcoll = GameObject.FindWithTag ("DollColider"); 
 					Destroy(dollcoll);

@@ -19,10 +19,10 @@ public class BobinaDiary : MonoBehaviour {
 		if (Inventory.lang == 2) {
 			ToFarText.text = "You're too far away from the recorded!";
 		}
-		Bobina1Img = GameObject.Find ("Bobina1But").GetComponent<Image> () as Image;
-		Bobina2Img = GameObject.Find ("Bobina2But").GetComponent<Image> () as Image;
-		Bobina3Img = GameObject.Find ("Bobina3But").GetComponent<Image> () as Image;
-		Bobina4Img = GameObject.Find ("Bobina4But").GetComponent<Image> () as Image;
+		Bobina1Img = GameObject.Find ("Bobina1But").GetComponent<Image> ();
+		Bobina2Img = GameObject.Find ("Bobina2But").GetComponent<Image> ();
+		Bobina3Img = GameObject.Find ("Bobina3But").GetComponent<Image> ();
+		Bobina4Img = GameObject.Find ("Bobina4But").GetComponent<Image> ();
 		bobina1Rus = GameObject.Find("bobinaAnim/bobina1Rus");
 		bobina2Rus = GameObject.Find("bobinaAnim/bobina2Rus");
 		bobina3Rus = GameObject.Find("bobinaAnim/bobina3Rus");
@@ -31,14 +31,14 @@ public class BobinaDiary : MonoBehaviour {
 		bobina2Eng = GameObject.Find("bobinaAnim/bobina2Eng");
 		bobina3Eng = GameObject.Find("bobinaAnim/bobina3Eng");
 		bobina4Eng = GameObject.Find("bobinaAnim/bobina4Eng");
-		bobina1RusAud = bobina1Rus.GetComponent<AudioSource> () as AudioSource;
-		bobina2RusAud= bobina2Rus.GetComponent<AudioSource> () as AudioSource;
-		bobina3RusAud= bobina3Rus.GetComponent<AudioSource> () as AudioSource;
-		bobina4RusAud= bobina4Rus.GetComponent<AudioSource> () as AudioSource;
-		bobina1EngAud = bobina1Eng.GetComponent<AudioSource> () as AudioSource;
-		bobina2EngAud= bobina2Eng.GetComponent<AudioSource> () as AudioSource;
-		bobina3EngAud= bobina3Eng.GetComponent<AudioSource> () as AudioSource;
-		bobina4EngAud= bobina4Eng.GetComponent<AudioSource> () as AudioSource;
+		bobina1RusAud = bobina1Rus.GetComponent<AudioSource> ();
+		bobina2RusAud= bobina2Rus.GetComponent<AudioSource> ();
+		bobina3RusAud= bobina3Rus.GetComponent<AudioSource> ();
+		bobina4RusAud= bobina4Rus.GetComponent<AudioSource> ();
+		bobina1EngAud = bobina1Eng.GetComponent<AudioSource> ();
+		bobina2EngAud= bobina2Eng.GetComponent<AudioSource> ();
+		bobina3EngAud= bobina3Eng.GetComponent<AudioSource> ();
+		bobina4EngAud= bobina4Eng.GetComponent<AudioSource> ();
 		if (Inventory.bobinaKol > 0) {
 			Bobina1Img.enabled = true;
 		}

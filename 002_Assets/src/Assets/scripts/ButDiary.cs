@@ -17,27 +17,27 @@ public class ButDiary : MonoBehaviour {
 		diary1Obj2 = GameObject.Find ("diary12");
 		diary2Obj2 = GameObject.Find ("diary22");
 		diary3Obj2 = GameObject.Find ("diary32");
-		diary1Img = GameObject.Find ("Diary1But").GetComponent<Image> () as Image;
-		diary2Img = GameObject.Find ("Diary2But").GetComponent<Image> () as Image;
-		diary3Img = GameObject.Find ("Diary3But").GetComponent<Image> () as Image;
-		Bobina1Img = GameObject.Find ("Bobina1But").GetComponent<Image> () as Image;
-		Bobina2Img = GameObject.Find ("Bobina2But").GetComponent<Image> () as Image;
-		Bobina3Img = GameObject.Find ("Bobina3But").GetComponent<Image> () as Image;
-		Bobina4Img = GameObject.Find ("Bobina4But").GetComponent<Image> () as Image;
+		diary1Img = GameObject.Find ("Diary1But").GetComponent<Image> ();
+		diary2Img = GameObject.Find ("Diary2But").GetComponent<Image> ();
+		diary3Img = GameObject.Find ("Diary3But").GetComponent<Image> ();
+		Bobina1Img = GameObject.Find ("Bobina1But").GetComponent<Image> ();
+		Bobina2Img = GameObject.Find ("Bobina2But").GetComponent<Image> ();
+		Bobina3Img = GameObject.Find ("Bobina3But").GetComponent<Image> ();
+		Bobina4Img = GameObject.Find ("Bobina4But").GetComponent<Image> ();
 		renderdiary1 = diary1Obj.GetComponent<SpriteRenderer>();
 		renderdiary2 = diary2Obj.GetComponent<SpriteRenderer>();
 		renderdiary3 = diary3Obj.GetComponent<SpriteRenderer>();
 		renderdiary12 = diary1Obj2.GetComponent<SpriteRenderer>();
 		renderdiary22 = diary2Obj2.GetComponent<SpriteRenderer>();
 		renderdiary32 = diary3Obj2.GetComponent<SpriteRenderer>();
-		AudioSource audioHouse = GameObject.Find ("HouseAmbient").GetComponent<AudioSource> () as AudioSource;
+		AudioSource audioHouse = GameObject.Find ("HouseAmbient").GetComponent<AudioSource> ();
 		audioHouse.Stop ();
 		if (Inventory.lang == 1) {
-			Image backImg = GameObject.Find ("BackBut").GetComponent<Image> () as Image;
+			Image backImg = GameObject.Find ("BackBut").GetComponent<Image> ();
 			backImg.sprite = Resources.Load<Sprite> ("backRus");
 		}
 		if (Inventory.lang == 2) {
-			Image backImg = GameObject.Find ("BackBut").GetComponent<Image> () as Image;
+			Image backImg = GameObject.Find ("BackBut").GetComponent<Image> ();
 			backImg.sprite = Resources.Load<Sprite> ("backEng");
 		}	
 		//доступ у дневников без проигрыша мелодии
@@ -214,7 +214,7 @@ public class ButDiary : MonoBehaviour {
 	//Выход
 	public void ExitBut()
 	{
-		AudioSource audioScroll = GameObject.Find ("diary_back").GetComponent<AudioSource> () as AudioSource;
+		AudioSource audioScroll = GameObject.Find ("diary_back").GetComponent<AudioSource> ();
 		audioScroll.Play ();
 		BlackIn.blackin = true;
 		StartCoroutine ("Exit");

@@ -21,7 +21,7 @@ public class Button : MonoBehaviour {
 				yield return new WaitForSeconds (0.5f);
 	}
 	   if (crestHit.soundCry2 == false) {
-			AudioSource audio = GameObject.Find ("baby_crying").GetComponent<AudioSource> () as AudioSource;
+			AudioSource audio = GameObject.Find ("baby_crying").GetComponent<AudioSource> ();
 			audio.Play();
 			for (float i=0; i<1.05f; i+=0.05f) {
 				audio.volume = i;

@@ -9,7 +9,7 @@ public class CrestRotate : MonoBehaviour {
     }
 
     IEnumerator Fade() {
-        GameObject CrestObj = GameObject.FindWithTag("Crest"); ;
+        GameObject CrestObj = GameObject.FindWithTag("Crest");
 
         while (true) {
             for (int j = 0; j < 15; j++) {

@@ -9,7 +9,7 @@ public class HandRotate : MonoBehaviour {
     }
 
     IEnumerator Fade() {
-        GameObject HandKey = GameObject.FindWithTag("HandKey"); ;
+        GameObject HandKey = GameObject.FindWithTag("HandKey");
 
         while (true) {
             for (int j = 0; j < 15; j++) {

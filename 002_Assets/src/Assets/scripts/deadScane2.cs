@@ -89,18 +89,18 @@ public class deadScane2 : MonoBehaviour
 
 		    		if(ButPaused.CreateLoad == true){
 		    			
-		    			Image com = Continue.GetComponent<Image>() as Image;
+		    			Image com = Continue.GetComponent<Image>();
 		    			com.sprite = Resources.Load<Sprite>("ruscontDead1");
 		    		
 		    		}
 
 		    		if(ButPaused.CreateLoad == false){
 		    			
-		    			Image com = Continue.GetComponent<Image>() as Image;
+		    			Image com = Continue.GetComponent<Image>();
 		    			com.sprite = Resources.Load<Sprite>("ruscontDead2");
 		    		}
 			    		
-		    		Image com2 = Menu.GetComponent<Image>() as Image;
+		    		Image com2 = Menu.GetComponent<Image>();
 		    		com2.sprite = Resources.Load<Sprite>("rusmenDeath");
 		    	}	
 
@@ -108,17 +108,17 @@ public class deadScane2 : MonoBehaviour
 
 		    		if(ButPaused.CreateLoad == true){
 		    			
-		    			Image com = Continue.GetComponent<Image>() as Image;
+		    			Image com = Continue.GetComponent<Image>();
 		    			com.sprite = Resources.Load<Sprite>("engcontDead1");
 		    		}
 
 		    		if(ButPaused.CreateLoad == false){
 		    			
-		    			Image com = Continue.GetComponent<Image>() as Image;
+		    			Image com = Continue.GetComponent<Image>();
 		    			com.sprite = Resources.Load<Sprite>("engcontDead2");
 		    		}
 			    		
-		    		Image com2 = Menu.GetComponent<Image>() as Image;
+		    		Image com2 = Menu.GetComponent<Image>();
 		    		com2.sprite = Resources.Load<Sprite>("engmenDeath");	
 		    	}	
 

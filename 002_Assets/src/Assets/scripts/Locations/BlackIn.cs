@@ -36,7 +36,7 @@ public class BlackIn : MonoBehaviour
 		
 		if (blackin){
 			if (fadeBalance < 1f){
-				fadeBalance += 0 + Time.deltaTime * fadeSpeed;
+				fadeBalance += Time.deltaTime * fadeSpeed;
 			}
 			else {
 				blackin = false;
@@ -44,7 +44,7 @@ public class BlackIn : MonoBehaviour
 		}
 		if (blackinlong){
 			if (fadeBalance < 1f){
-				fadeBalance += 0 + Time.deltaTime * 0.5f;
+				fadeBalance += Time.deltaTime * 0.5f;
 			}
 			else {
 				blackinlong = false;

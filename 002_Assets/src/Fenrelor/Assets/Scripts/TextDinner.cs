@@ -20,7 +20,7 @@ public class TextDinner : MonoBehaviour
 		GUIStyle newStyle = Woods_gui.GetStyle("Label");
 		newStyle.fontSize = Screen.width / Inventory.LabelSize;
 
-		GUI.Box(new Rect(Screen.width / 4.4f, Screen.height / 1.22f, Screen.width / 1.8f, Screen.height / 6f),(string.Empty));
+		GUI.Box(new Rect(Screen.width / 4.4f, Screen.height / 1.22f, Screen.width / 1.8f, Screen.height / 6f),string.Empty);
 
 		if (Inventory.lang == 1)
 		{
