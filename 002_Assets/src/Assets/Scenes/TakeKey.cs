@@ -17,10 +17,10 @@ public class TakeKey : MonoBehaviour {
 	IEnumerator Fade () {
 		keyTriger = false;
 		GameObject HandKey = GameObject.FindWithTag ("HandKey");
-		float size = -0.65f;
-		while (size > -2.57f) {
-			HandKey.transform.position = new Vector3 (-0.49f, size, -0.5f);
-			size -= 0.02f;
+		float keyY = -0.65f;
+		while (keyY > -2.57f) {
+			HandKey.transform.position = new Vector3 (-0.49f, keyY, -0.5f);
+			keyY -= 0.02f;
 			yield return new WaitForSeconds (0.0005f);
 		}
 		keyTriger = true;

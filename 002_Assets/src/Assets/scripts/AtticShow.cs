@@ -29,8 +29,8 @@ public class AtticShow : MonoBehaviour
         deadworm2 = GameObject.Find("dead_worm2").GetComponent<SpriteRenderer>();
 
         DarkAtticRen = DarkAttic.GetComponent<SpriteRenderer>();
-        LightAtticCol = DarkAttic.GetComponent<BoxCollider>();
-        DarkAtticCol = LightAttic.GetComponent<BoxCollider>();
+        DarkAtticCol = DarkAttic.GetComponent<BoxCollider>();
+        LightAtticCol = LightAttic.GetComponent<BoxCollider>();
         print(Inventory.axeInv);
 
         if (AtticStolbs.WormDead == true) { 
@@ -69,8 +69,8 @@ public class AtticShow : MonoBehaviour
         {
             DarkAtticRen.enabled = false;
             if (AtticStolbs.WormDead == false && AtticStolbs.WormScreamer == false && Inventory.keyWoodsNum == 0) { 
-            LightAtticCol.enabled = true;
             DarkAtticCol.enabled = true;
+            LightAtticCol.enabled = true;
             }
 
             if (AtticStolbs.WormDead == true && Inventory.keyWoodsNum == 0)
@@ -99,8 +99,8 @@ public class AtticShow : MonoBehaviour
             DarkAtticRen.enabled = true;
                 AxeCol.enabled = false;
             }
-            LightAtticCol.enabled = false;
             DarkAtticCol.enabled = false;
+            LightAtticCol.enabled = false;
             AtticText = 0;
             svetTriger = false;
         }
@@ -111,7 +111,7 @@ public class AtticShow : MonoBehaviour
         {
             RaycastHit ray;
             Ray rayy = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (LightAtticCol.Raycast(rayy, out ray, 100))
+            if (DarkAtticCol.Raycast(rayy, out ray, 100))
             {
                 AtticText = 2;
             }

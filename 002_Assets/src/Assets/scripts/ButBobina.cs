@@ -22,8 +22,8 @@ public class ButBobina : MonoBehaviour
 		if ( !Inventory.hideText )
 		{
 			GUI.skin = Woods_gui;
-			GUIStyle msg1 = Woods_gui.GetStyle("Button");
-			msg1.fontSize = Screen.width / Inventory.ButtonSize;
+			GUIStyle myStyle = Woods_gui.GetStyle("Button");
+			myStyle.fontSize = Screen.width / Inventory.ButtonSize;
 		
 			if ( Inventory.lang == 1 && GUI.Button(Inventory.rightbut, "Вернуться"))
 			{

@@ -23,21 +23,21 @@ public class HandShow : MonoBehaviour {
         AudioSource audio = GetComponent<AudioSource>();
         audio.Play();
 
-        GameObject HandKey = GameObject.FindWithTag("HandKey"); ;
+        GameObject HandKey = GameObject.FindWithTag("HandKey");
 
-        float size = -2.57f;
+        float keyY = -2.57f;
 
-        float fade = -10.2f;
+        float keyZ = -10.2f;
 
         float zfade = -10.2f;
 
         while (zfade < -7.8f) {
 
-            HandKey.transform.position = new Vector3(-0.49f, size, fade);
+            HandKey.transform.position = new Vector3(-0.49f, keyY, keyZ);
 
-            size += 0.02f;
+            keyY += 0.02f;
 
-            fade += 0.01f;
+            keyZ += 0.01f;
 
             yield return new WaitForSeconds(0.0005f);
 

@@ -36,8 +36,8 @@ public class OpenDoor : MonoBehaviour
 			if (doorcolid.Raycast (ray, out hit, 100) && Inventory.buttonInv2 == true && Inventory.keyinv == true) {
 				Inventory.keyinv = false;
 				Inventory.buttonInv2 = false;
-				AudioSource button =  OpenDoorSound.GetComponent <AudioSource>();
-				button.Play ();
+				AudioSource audio =  OpenDoorSound.GetComponent <AudioSource>();
+				audio.Play ();
 				invshowitems = false;
 				doorcolid.enabled = false;
                 rightbutclose = true;
@@ -45,13 +45,13 @@ public class OpenDoor : MonoBehaviour
                 Inventory.hideText = true;
             }
 			if (doorcolid.Raycast (ray, out hit, 100) && Inventory.buttonInv2 == false && Inventory.keyinv == true) {
-				AudioSource button =  GetComponent <AudioSource>();
-				button.Play ();
+				AudioSource audio =  GetComponent <AudioSource>();
+				audio.Play ();
 				textLock = true;
 			}
 			if (doorcolid.Raycast (ray, out hit, 100) && Inventory.keyinv == false) {
-				AudioSource button =  GetComponent <AudioSource>();
-				button.Play ();
+				AudioSource audio =  GetComponent <AudioSource>();
+				audio.Play ();
 				textLock = true;
 			}
 		}

@@ -15,7 +15,7 @@ public class Phone : MonoBehaviour
 	GameObject one, two, three, four, five, six, seven, eight, nine, star, noll, send, phone1, phone2, map, health, gudki, phone202, background;
 	BoxCollider oneCol, twoCol, threeCol, fourCol, fiveCol, sixCol, sevenCol, eightCol, nineCol, starCol, nollCol, sendCol, phoneCol,  phone1Col, phone2Col, mapCol, healthCol, backgroundCol;
 	SpriteRenderer oneRen, twoRen, threeRen, fourRen, fiveRen, sixRen, sevenRen, eightRen, nineRen, starRen, nollRen, sendRen, phone1Ren, phone2Ren;
-	string i;
+	string dialed;
 	
 	public static bool openPicMan;
 	
@@ -215,7 +215,7 @@ public class Phone : MonoBehaviour
 			phone2Ren.enabled = true;
 			phone1Aud.Play();
 			phoneAud.Play();
-			i = null;
+			dialed = null;
 			StartCoroutine("Phone2");
 		}
 		
@@ -240,7 +240,7 @@ public class Phone : MonoBehaviour
 			
 			//Переход с желтого на синий задержка что бы не было следа нажатия
 			StartCoroutine("Phone1");
-			print(i);
+			print(dialed);
 		}
 		
 		//зависимость спрайтов телефона, если дотронулся до синего на заднем фоне
@@ -331,7 +331,7 @@ public class Phone : MonoBehaviour
 				//Если желтый телефон включен, то считать следы над клавиши
 				if(phone2Ren.enabled)
 				{
-					i = i + 1;
+					dialed = dialed + 1;
 					StartCoroutine("Sound");
 				}
 		}
@@ -344,7 +344,7 @@ public class Phone : MonoBehaviour
 
 				if(phone2Ren.enabled)
 				{
-					i = i + 2;
+					dialed = dialed + 2;
 					StartCoroutine("Sound");
 				}
 			}
@@ -357,7 +357,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 3;
+					dialed = dialed + 3;
 					StartCoroutine("Sound");
 				}
 			}
@@ -370,7 +370,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 4;
+					dialed = dialed + 4;
 					StartCoroutine("Sound");
 				}
 			}
@@ -383,7 +383,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 5;
+					dialed = dialed + 5;
 					StartCoroutine("Sound");
 				}
 			}
@@ -396,7 +396,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 6;
+					dialed = dialed + 6;
 					StartCoroutine("Sound");
 				}
 			}
@@ -409,7 +409,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 7;
+					dialed = dialed + 7;
 					StartCoroutine("Sound");
 				}
 			}
@@ -422,7 +422,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 8;
+					dialed = dialed + 8;
 					StartCoroutine("Sound");
 				}
 			}
@@ -435,7 +435,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 9;
+					dialed = dialed + 9;
 					StartCoroutine("Sound");
 				}
 			}
@@ -448,7 +448,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 111;
+					dialed = dialed + 111;
 					StartCoroutine("Sound");
 				}
 			}
@@ -461,7 +461,7 @@ public class Phone : MonoBehaviour
 				
 				if(phone2Ren.enabled)
 				{
-					i = i + 0;
+					dialed = dialed + 0;
 					StartCoroutine("Sound");
 				}
 			}
@@ -474,7 +474,7 @@ public class Phone : MonoBehaviour
 
 				if(phone2Ren.enabled)
 				{
-					i = i + 222;
+					dialed = dialed + 222;
 					StartCoroutine("Sound");
 				}
 			}
@@ -524,20 +524,20 @@ public class Phone : MonoBehaviour
 	IEnumerator Sound()
 	{
 		gudkiAud.Stop();
-		print(i);
+		print(dialed);
 		print(PlayBobina.key4found);
 		print(openPicMan);
 		yield return new WaitForSeconds(.01f);
 		
 		//Если набирать тригер не на второй ключ
-		if(i != "202" && i != "911" && i != "80085" && i != "666") 
+		if(dialed != "202" && dialed != "911" && dialed != "80085" && dialed != "666") 
 		{
 			gudkiAud.Play();	
 		}
 		
 		//Если набрать 202 и второй ключ был подобран и дверь на бис. была не открыта
 		
-		if(i == "202" && PlayBobina.key4found == true && openPicMan == false)
+		if(dialed == "202" && PlayBobina.key4found == true && openPicMan == false)
 		{
 			if(Inventory.lang == 1)
 			{
@@ -553,21 +553,21 @@ public class Phone : MonoBehaviour
 		}
 		
 		//Если 80085 то включить трек галя
-		if(i == "80085")
+		if(dialed == "80085")
 		{
 			AudioSource audio = GameObject.Find("Galya").GetComponent<AudioSource>();
 			audio.Play();
 		}
 		
 		//Если 666 то включить трек konami
-		if(i == "666")
+		if(dialed == "666")
 		{
 			AudioSource audio = GameObject.Find("konami").GetComponent<AudioSource>();
 			audio.Play();
 		}
 		
 		//Если 911 то включить сообщений
-		if(i == "911")
+		if(dialed == "911")
 		{
 			nine2Aud.Play();
 		}

@@ -67,15 +67,15 @@ public class rightHouseTouch : MonoBehaviour
             else if (inven.invObjName == "KeyBasement")
             {
                 Analytics.CustomEvent("OpenLockBasement");
-                var tempStorage1 = new object[2];
-                tempStorage1[0] = ("KeyBasement");
+                var tempStorage = new object[2];
+                tempStorage[0] = "KeyBasement";
                 inven.invList.ForEach(item => {
                     if (item.invObjName == "KeyBasement")
                     {
-                        tempStorage1[1] = ("" + item.invObjNum);
+                        tempStorage[1] = "" + item.invObjNum;
                     }
                 });
-                GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage1, SendMessageOptions.DontRequireReceiver);
+                GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage, SendMessageOptions.DontRequireReceiver);
                 GetComponent<Animation>().Play("openLock");
                 GameObject.Find("openLock").GetComponent<AudioSource>().Play();
                 GameObject.Find("Inventory").BroadcastMessage("hide", SendMessageOptions.DontRequireReceiver);

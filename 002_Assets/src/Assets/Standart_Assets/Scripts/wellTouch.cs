@@ -123,15 +123,15 @@ public class wellTouch : MonoBehaviour
                 StartCoroutine("waitHideHand");
                 if (ButWell.showHand != 2)
                 {
-                    var tempStorage1 = new object[2];
-                    tempStorage1[0] = ("HangHook");
+                    var tempStorage = new object[2];
+                    tempStorage[0] = "HangHook";
                     inven.invList.ForEach(item => {
                         if (item.invObjName == "HangHook")
                         {
-                            tempStorage1[1] = ("" + item.invObjNum);
+                            tempStorage[1] = "" + item.invObjNum;
                         }
                     });
-                    GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage1, SendMessageOptions.DontRequireReceiver);
+                    GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage, SendMessageOptions.DontRequireReceiver);
                 }
                 else
                 {
@@ -165,15 +165,15 @@ public class wellTouch : MonoBehaviour
                 Analytics.CustomEvent("DropCurfWell");
                 GameObject.Find("closeWell").GetComponent<PolygonCollider2D>().enabled = false;
                 StartCoroutine("waitCurf");
-                var tempStorage1 = new object[2];
-                tempStorage1[0] = ("Crest");
+                var tempStorage = new object[2];
+                tempStorage[0] = "Crest";
                 inven.invList.ForEach(item => {
                     if (item.invObjName == "Crest")
                     {
-                        tempStorage1[1] = ("" + item.invObjNum);
+                        tempStorage[1] = "" + item.invObjNum;
                     }
                 });
-                GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage1, SendMessageOptions.DontRequireReceiver);
+                GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage, SendMessageOptions.DontRequireReceiver);
                 ButWell.showHand = 2;
                 GameObject.Find("curf").GetComponent<Animation>().Play("dropCrest");
                 StartCoroutine("Time");
@@ -253,15 +253,15 @@ public class wellTouch : MonoBehaviour
                 StartCoroutine("waitCurf");
                 if (ButMenu.GameProgress>5)
                 {
-                    var tempStorage1 = new object[2];
-                    tempStorage1[0] = ("HangHook");
+                    var tempStorage = new object[2];
+                    tempStorage[0] = "HangHook";
                     inven.invList.ForEach(item => {
                         if (item.invObjName == "HangHook")
                         {
-                            tempStorage1[1] = ("" + item.invObjNum);
+                            tempStorage[1] = "" + item.invObjNum;
                         }
                     });
-                    GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage1, SendMessageOptions.DontRequireReceiver);
+                    GameObject.FindWithTag("inv").BroadcastMessage("DelItem", tempStorage, SendMessageOptions.DontRequireReceiver);
                 }
                 else
                 {
